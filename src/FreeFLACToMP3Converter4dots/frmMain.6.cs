@@ -1,0 +1,381 @@
+namespace FreeFLACToMP3Converter4dots
+{
+    using FreeFLACToMP3Converter4dots.Properties;
+    using MediaSlider;
+    using Resources;
+    using System;
+    using System.Drawing;
+    using System.Globalization;
+    using System.IO;
+    using System.Runtime.CompilerServices;
+    using System.Text.RegularExpressions;
+    using System.Web;
+    using System.Windows.Forms;
+
+    public partial class frmMain : CustomForm
+    {
+        /// <summary>
+        /// Quotes a value for a Windows command line. Backslashes are literal unless they come
+        /// before a quote, so that run is doubled and the quote escaped: a\"b becomes a\\\"b.
+        /// Trailing backslashes are doubled because the caller adds a closing quote right after, so
+        /// dir\ becomes dir\\. Null and empty values are returned unchanged and end up as "" in the
+        /// arguments.
+        /// </summary>
+        private static string EscapeArgument(object value)
+        {
+            string text = Convert.ToString(value);
+            if (string.IsNullOrEmpty(text))
+            {
+                return text;
+            }
+            string escaped = Regex.Replace(text, @"(\\*)""", @"$1$1\""");
+            return Regex.Replace(escaped, @"(\\+)$", "$1$1");
+        }
+
+        private void ToggleConversion(object sender, EventArgs e)
+        {
+            if (this.isPlaying)
+            {
+                // Pausing only happens while the encoder is still alive. isBusy2 stays true so the
+                // next click resumes the suspended process instead of starting a new run.
+                if (!this.converterProcess.HasExited)
+                {
+                    ProcessSuspender.SuspendProcess(this.converterProcess.Id);
+                    this.isBusy2 = true;
+                    this.isPlaying = false;
+                    this.refreshTimer.Enabled = false;
+                    this.toolStopButton.Image = ImageResources.flash1;
+                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StartCaptionMessage);
+                }
+            }
+            else if (this.isBusy2)
+            {
+                this.isPlaying = true;
+                this.isBusy2 = true;
+                this.refreshTimer.Enabled = true;
+                ProcessSuspender.ResumeProcess(this.converterProcess.Id);
+                this.toolStopButton.Image = ImageResources.media_pause;
+                this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StopCaptionMessage);
+            }
+            else
+            {
+                try
+                {
+                    // Clears the results of any previous run so the errors and progress reflect
+                    // this run only.
+                    this.isConverting = false;
+                    this.errorLog = "";
+                    this.FirstOutputFile = "";
+                    this.CompletedSecs = 0;
+                    AppEnvironment.CurrentProfile = this.formatSettings[this.profileComboBox.SelectedIndex];
+                    DirectoryCreator.EnsureDirectory(this.cmbOutputDir.Text.Trim());
+                    // The localized "current folder" placeholder, on its own or as a prefix, is
+                    // not a real path, so no folder is created for it. Creation failure stops the
+                    // run, and finally shows the log.
+                    if (!(this.cmbOutputDir.Text.Trim().StartsWith(Localizer.Translate(ResourcesTexts.OutputFolderCurrentFolder) + @"\") || (this.cmbOutputDir.Text.ToString().Trim() == Localizer.Translate(ResourcesTexts.OutputFolderCurrentFolder))) && !Directory.Exists(this.cmbOutputDir.Text.ToString()))
+                    {
+                        try
+                        {
+                            DirectoryInfo info1 = Directory.CreateDirectory(this.cmbOutputDir.Text);
+                        }
+                        catch
+                        {
+                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderError);
+                            return;
+                        }
+                    }
+                    // An empty path or a path starting with a backslash is rejected. These are
+                    // rooted on no drive or relative to the current drive.
+                    if ((this.cmbOutputDir.Text.Trim() == string.Empty) || this.cmbOutputDir.Text.StartsWith(@"\"))
+                    {
+                        this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderNotExist);
+                    }
+                    else
+                    {
+                        if (this.filesTable.Rows.Count == 0)
+                        {
+                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderQueueError);
+                        }
+                        else
+                        {
+                            DirectoryCreator.EnsureDirectory(this.cmbOutputDir.Text.Trim());
+                            this.TotalSecs = 0;
+                            // Progress is reset and the durations are totalled before any encoding
+                            // starts. TotalSeconds must hold a boxed int, or the cast throws.
+                            for (int num = 0; num < this.filesTable.Rows.Count; num++)
+                            {
+                                this.filesTable.Rows[num]["Progress"] = 0;
+                                this.TotalSecs += (int) this.filesTable.Rows[num]["TotalSeconds"];
+                            }
+                            this.progressBar.Maximum = this.TotalSecs;
+                            this.progressBar.Value = 0;
+                            for (int num2 = 0; num2 < this.filesTable.Rows.Count; num2++)
+                            {
+                                this.ResetProbeProcess();
+                                // Every argument string starts with the --tt option set to the row
+                                // name, so the tag options later add a second --tt.
+                                this.sourceFilePath = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["Name"]) + "\" ";
+                                bool flag = false;
+                                // Only rows whose IsMetadata text equals "True" are converted.
+                                // Other rows are skipped silently but still count toward
+                                // TotalSecs, so the progress bar may not reach its maximum.
+                                if (this.filesTable.Rows[num2]["IsMetadata"].ToString() == string.Format(CultureInfo.InvariantCulture, "{0}", new object[] { bool.TrueString }))
+                                {
+                                    // IndexOf returns -1 when the decoder text has no "--", and
+                                    // Substring then throws. The text must contain the separator.
+                                    int length = this.decoder.Text.IndexOf("--");
+                                    string str = this.decoder.Text.Substring(0, length);
+                                    if (str == Strings.Get(3246))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12255);
+                                    }
+                                    else if (str == Strings.Get(3253))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12296);
+                                    }
+                                    else if (str == Strings.Get(3283))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath ?? "";
+                                    }
+                                    else if (str == Strings.Get(3276))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12325);
+                                    }
+                                    else if (str == Strings.Get(3290))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12364);
+                                    }
+                                    else if (str == Strings.Get(3262))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12391);
+                                    }
+                                    else if (str == Strings.Get(12482))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12391);
+                                    }
+                                    else if (str == Strings.Get(3306))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12489);
+                                    }
+                                    else if (str == Strings.Get(3297))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12516);
+                                    }
+                                    else if (str == Strings.Get(3269))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12551);
+                                    }
+                                    else if (str == Strings.Get(12582))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12589);
+                                        flag = true;
+                                    }
+                                    else if (str == Strings.Get(12642))
+                                    {
+                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12651);
+                                    }
+                                    // When flag is set, the channel, sample rate, bitrate, VBR and
+                                    // tag options are all left out. Only the volume option and the
+                                    // output file are added.
+                                    if (!flag)
+                                    {
+                                        if (AppEnvironment.CurrentProfile.AudioChannels == "Stereo")
+                                        {
+                                            this.sourceFilePath = this.sourceFilePath + "-mf ";
+                                        }
+                                        else
+                                        {
+                                            this.sourceFilePath = this.sourceFilePath + "-mm ";
+                                        }
+                                        // "44100Hz" becomes "44100" because the encoder expects a
+                                        // bare number.
+                                        this.sourceFilePath = this.sourceFilePath + "-s " + AppEnvironment.CurrentProfile.SamplingRate.Replace("Hz", "");
+                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.CurrentProfile.BitRate;
+                                        if (AppEnvironment.CurrentProfile.EncodeMode == "VBR")
+                                        {
+                                            this.sourceFilePath = this.sourceFilePath + " -V " + AppEnvironment.CurrentProfile.VBRQuality + " ";
+                                        }
+                                        if (!AppEnvironment.CurrentProfile.KeepTheSameMetadata)
+                                        {
+                                            this.sourceFilePath = this.sourceFilePath + "--tt \"" + EscapeArgument(AppEnvironment.CurrentProfile.Title) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tl \"" + EscapeArgument(AppEnvironment.CurrentProfile.Timestamp) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ta \"" + EscapeArgument(AppEnvironment.CurrentProfile.Author) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tb \"" + EscapeArgument(AppEnvironment.CurrentProfile.Copyright) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tc \"" + EscapeArgument(AppEnvironment.CurrentProfile.Comment) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tn \"" + EscapeArgument(AppEnvironment.CurrentProfile.Album) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tr \"" + EscapeArgument(AppEnvironment.CurrentProfile.Track) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ty \"" + EscapeArgument(AppEnvironment.CurrentProfile.Date) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tp \"" + EscapeArgument(AppEnvironment.CurrentProfile.Artist) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tg \"" + EscapeArgument(AppEnvironment.CurrentProfile.Genre) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ID3" + (AppEnvironment.CurrentProfile.ID3v2 ? "v2 " : "v1 ");
+                                        }
+                                    }
+                                    int num4 = int.Parse(AppEnvironment.CurrentProfile.VolumeControl.Replace("%", ""));
+                                    decimal num3 = new decimal(100);
+                                    // Scales the volume percentage to a base of 256, so 100% gives
+                                    // 256, 50% gives 128 and 75% gives 192. The decimal division
+                                    // truncates, so 33% gives 84. int.Parse throws if the setting
+                                    // is not a whole number, and the finally block still runs.
+                                    num4 = (int) (((decimal) (num4 * 0x100)) / num3);
+                                    this.sourceFilePath = this.sourceFilePath + "-v " + num4.ToString();
+                                    // Kept before ReadFileName is read below.
+                                    this.RefreshOutputPaths();
+                                    this.sourceFilePath = this.sourceFilePath + " \"" + this.filesTable.Rows[num2]["ReadFileName"].ToString() + "\" ";
+                                    // Only the first converted file is recorded, because
+                                    // FirstOutputFile is cleared at the start of each run.
+                                    if (this.FirstOutputFile == string.Empty)
+                                    {
+                                        this.FirstOutputFile = this.filesTable.Rows[num2]["ReadFileName"].ToString();
+                                    }
+                                    if (!Directory.Exists(Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString())))
+                                    {
+                                        try
+                                        {
+                                            DirectoryInfo info2 = Directory.CreateDirectory(Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString()));
+                                        }
+                                        catch
+                                        {
+                                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderError) + @"\" + Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString());
+                                            // A file whose output folder cannot be created is
+                                            // logged and skipped, and the queue goes on with the
+                                            // next row.
+                                            continue;
+                                        }
+                                    }
+                                    this.isPlaying = true;
+                                    this.ToolbarButton.Visible = true;
+                                    this.converterProcess.StartInfo.Arguments = this.sourceFilePath;
+                                    this.currentFileIndex = num2;
+                                    this.refreshTimer.Enabled = true;
+                                    this.elapsedLabel.Visible = true;
+                                    this.statusMessageLabel.Visible = true;
+                                    this.conversionWorker.RunWorkerAsync();
+                                    this.toolStopButton.Image = ImageResources.media_pause;
+                                    this.ToolbarButton.Enabled = true;
+                                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StopCaptionMessage);
+                                    // Waits for the worker without freezing the UI. DoEvents lets
+                                    // the button clicks for pause, resume and stop re-enter this
+                                    // handler while it waits, and it also keeps the files running
+                                    // one at a time.
+                                    while (this.conversionWorker.IsBusy)
+                                    {
+                                        Application.DoEvents();
+                                    }
+                                    // isConverting is not set anywhere in this method after it is
+                                    // cleared at the start, so a true value here comes from
+                                    // elsewhere and ends the whole queue. The finally block then
+                                    // skips the end-of-run message and the when-finished action.
+                                    if (this.isConverting)
+                                    {
+                                        return;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    this.refreshTimer.Enabled = false;
+                    this.completedCount = 0;
+                    // isPlaying is false only when no file was started, so the collected errors
+                    // are shown as a plain message. Otherwise the end-of-run summary applies.
+                    if (!this.isPlaying && (this.errorLog != string.Empty))
+                    {
+                        AppEnvironment.ShowMessage(this.errorLog);
+                    }
+                    else
+                    {
+                        this.isPlaying = false;
+                        this.ToolbarButton.Visible = false;
+                        // This reduces to: the box is unchecked, or the when-finished choice is
+                        // index 7 or 8. In those cases the finish or error dialog is shown.
+                        if (!(this.CheckAllBox.Checked && (!this.CheckAllBox.Checked || ((this.formatComboBox.SelectedIndex != 8) && (this.formatComboBox.SelectedIndex != 7)))))
+                        {
+                            if (!this.isConverting)
+                            {
+                                if (this.errorLog != string.Empty)
+                                {
+                                    frmError c = new frmError(Localizer.Translate(ResourcesTexts.FinishFFMPEG), this.errorLog);
+                                    DialogResult result1 = c.ShowDialog();
+                                }
+                                else
+                                {
+                                    AppEnvironment.ShowMessage(Resources.EncodingFinish);
+                                }
+                            }
+                        }
+                        if (this.CheckAllBox.Checked && !this.isConverting)
+                        {
+                            this.PerformWhenFinished();
+                        }
+                    }
+                    this.toolStopButton.Image = ImageResources.flash1;
+                    this.ToolbarButton.Enabled = false;
+                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StartCaptionMessage);
+                }
+            }
+        }
+
+        private void ClearQueue(object sender, EventArgs e)
+        {
+            this.filesTable.Rows.Clear();
+        }
+
+        private void NoOpHandler(object sender, EventArgs e)
+        {
+        }
+
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Bounds are saved only for a normal window. Saving the maximized size would make the
+            // restored window fill the screen.
+            if (base.WindowState != FormWindowState.Maximized)
+            {
+                Settings.Default.Width = base.Width;
+                Settings.Default.Height = base.Height;
+                Settings.Default.Top = base.Top;
+                Settings.Default.Left = base.Left;
+            }
+            Settings.Default.Maximized = base.WindowState == FormWindowState.Maximized;
+            Settings.Default.OutputFolder = this.cmbOutputDir.SelectedIndex;
+            if (!this.CheckAllBox.Checked)
+            {
+                // -1 marks that no when-finished action is active.
+                Settings.Default.WhenFinished = -1;
+            }
+            else
+            {
+                Settings.Default.WhenFinished = this.formatComboBox.SelectedIndex;
+            }
+            // Index 3 is used when no priority item is checked. Only the first checked item
+            // counts.
+            int num = 3;
+            // Every drop-down item must be a ToolStripMenuItem, because a separator would make the
+            // cast throw.
+            for (int i = 0; i < this.priorityMenu.DropDownItems.Count; i++)
+            {
+                ToolStripMenuItem item = (ToolStripMenuItem) this.priorityMenu.DropDownItems[i];
+                if (item.Checked)
+                {
+                    num = i;
+                    break;
+                }
+            }
+            Settings.Default.ThreadPriorityLevelIndex = num;
+            Settings.Default.Save();
+            // Settings are saved before the grid columns. A failure there does not lose the window
+            // settings.
+            this.SaveGridColumns();
+        }
+
+        private void MinimizeToTray(object sender, EventArgs e)
+        {
+            // The tray icon must be shown before the form is hidden, or the app has no visible way
+            // back.
+            this.trayIcon.Visible = true;
+            base.Visible = false;
+            this.trayIcon.Text = AppEnvironment.AppName;
+        }
+    }
+}
