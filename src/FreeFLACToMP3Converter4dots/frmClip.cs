@@ -66,7 +66,7 @@ namespace FreeFLACToMP3Converter4dots
             // Holds the most recently constructed dialog, so other code can reach it without a
             // reference.
             frmClip.Instance = this;
-            int ClipLength = (int)dr["DurationSecs"];
+            int ClipLength = (int)dr["Duration"];
             // Maximum is kept no smaller than the slider's width, so a short clip still gets at
             // least one step per pixel. LengthSecs keeps the real length: a 300 s clip on the
             // 518-pixel slider gets Maximum 518 and LengthSecs 300.

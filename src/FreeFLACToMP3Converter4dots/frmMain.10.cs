@@ -173,7 +173,7 @@ namespace FreeFLACToMP3Converter4dots
             addFolderButton.Name = Strings.Get(14688);
             toolTip.SetToolTip(addFolderButton, resources.GetString(Strings.Get(14715)));
             addFolderButton.UseVisualStyleBackColor = true;
-            addFolderButton.Click += new EventHandler(AddFolderButtonClicked);
+            addFolderButton.Click += new EventHandler(NewProfileButton_Click);
             // 
             // removeAllButton
             // 
@@ -182,7 +182,7 @@ namespace FreeFLACToMP3Converter4dots
             removeAllButton.Name = Strings.Get(14758);
             toolTip.SetToolTip(removeAllButton, resources.GetString(Strings.Get(14789)));
             removeAllButton.UseVisualStyleBackColor = true;
-            removeAllButton.Click += new EventHandler(RemoveAllButtonClicked);
+            removeAllButton.Click += new EventHandler(SaveProfileButton_Click);
             // 
             // cancelButton
             // 
@@ -520,8 +520,8 @@ namespace FreeFLACToMP3Converter4dots
             propertyGrid.Name = Strings.Get(15341);
             propertyGrid.PropertySort = PropertySort.Categorized;
             propertyGrid.ToolbarVisible = false;
-            propertyGrid.PropertyValueChanged += new PropertyValueChangedEventHandler(OnPropertyValueChanged);
-            propertyGrid.Validating += new CancelEventHandler(OnPropertyGridValidating);
+            propertyGrid.PropertyValueChanged += new PropertyValueChangedEventHandler(propertyGrid_PropertyValueChanged);
+            propertyGrid.Validating += new CancelEventHandler(frmMain_Closing);
             // 
             // convertButton
             // 
@@ -1106,7 +1106,7 @@ namespace FreeFLACToMP3Converter4dots
             this.MainMenuStrip = menuStrip;
             this.Name = Strings.Get(17867);
             this.ShowInTaskbar = true;
-            this.FormClosing += new FormClosingEventHandler(OnFormClosing);
+            this.FormClosing += new FormClosingEventHandler(frmMain_FormClosing);
             this.FormClosed += new FormClosedEventHandler(OnFormClosed);
             this.Load += new EventHandler(OnFormLoad);
             this.KeyDown += new KeyEventHandler(OnEscapeKeyUp);

@@ -21,7 +21,7 @@ namespace FreeFLACToMP3Converter4dots
             // The form is set up before the version check starts.
             InitializeForm();
              
-            UpdateHelper.InitializeCheckVersion();
+            AppEnvironment.CheckForUpdates();
         }
 
         #endregion
@@ -30,8 +30,8 @@ namespace FreeFLACToMP3Converter4dots
 
         private void InitializeForm()
         {
-            Text = AppEnvironment.ApplicationName;
-            trayIcon.Text = AppEnvironment.ApplicationTitle;
+            Text = AppEnvironment.AppTitle;
+            trayIcon.Text = AppEnvironment.AppTitle;
             elapsedLabel.Text = "";
 
 
@@ -130,8 +130,7 @@ namespace FreeFLACToMP3Converter4dots
             ToolbarButton.Visible = false;
 
 
-            PriorityMenuBinder binder = new PriorityMenuBinder();
-            binder.BuildHelpMenu(helpMenu);
+            BuildHelpMenu();
 
             // The saved ThreadPriorityLevelIndex is used without a range check, so an index beyond
             // the menu's items throws here while the form loads.
@@ -142,7 +141,7 @@ namespace FreeFLACToMP3Converter4dots
             openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString();
             folderBrowserDialog.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString();
 
-            Localize();
+            BuildLanguageMenu();
         }
 
         private void BuildHelpMenu()
@@ -237,15 +236,15 @@ namespace FreeFLACToMP3Converter4dots
 
         private void LoadColumnVisibility()
         {
-            DataTable t = new DataTable("persistcolumns");
-            string settingsFolderPath = AppEnvironment.ApplicationPath;
+            DataTable t = new DataTable("DataTable");
+            string settingsFolderPath = AppEnvironment.AppDataFolder;
 
 
 
-            if (File.Exists(settingsFolderPath + "\\persistcolumns.xml"))
+            if (File.Exists(settingsFolderPath + @"\DG_Layout\frmMain.xml"))
             {
 
-                System.Data.XmlReadMode xmlReadEnum = t.ReadXml(settingsFolderPath + "\\persistcolumns.xml");
+                System.Data.XmlReadMode xmlReadEnum = t.ReadXml(settingsFolderPath + @"\DG_Layout\frmMain.xml");
 
                 for (int i = 0; i < t.Rows.Count; i++)
                 {
@@ -253,12 +252,12 @@ namespace FreeFLACToMP3Converter4dots
                     // The checkbox column is skipped so the select-all header column always stays
                     // visible. Names that are not in the grid are ignored, so a stale file cannot
                     // throw on a missing column.
-                    if (t.Rows[i]["value"].ToString().ToLower() != "checkboxcolumn")
-                        if (dgFiles.Columns.Contains(t.Rows[i]["value"].ToString()))
+                    if (t.Rows[i]["Caption"].ToString().ToLower() != "checkboxcolumn")
+                        if (dgFiles.Columns.Contains(t.Rows[i]["Caption"].ToString()))
                         {
                             // bool.Parse accepts only "True" or "False" in any letter case. Any
                             // other value in the file throws and stops the form from loading.
-                            dgFiles.Columns[t.Rows[i]["value"].ToString()].Visible = bool.Parse(t.Rows[i]["Visible"].ToString());
+                            dgFiles.Columns[t.Rows[i]["Caption"].ToString()].Visible = bool.Parse(t.Rows[i]["Visable"].ToString());
                         }
 
                 }

@@ -33,27 +33,27 @@ namespace FreeFLACToMP3Converter4dots
             }
 
             //create the Settings folder if it does not exist.
-            if (!Directory.Exists(AppEnvironment.GlobalSettingsFolder))
+            if (!Directory.Exists(AppEnvironment.AppDataFolder))
             {
-                DirectoryInfo Create_Settings_Dir = Directory.CreateDirectory(AppEnvironment.GlobalSettingsFolder);
+                DirectoryInfo Create_Settings_Dir = Directory.CreateDirectory(AppEnvironment.AppDataFolder);
             }
 
             //create the Settings\DG_Layout folder if it does not exist.
-            if (!Directory.Exists(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout"))
+            if (!Directory.Exists(AppEnvironment.AppDataFolder + @"\DG_Layout"))
             {
                 // The Settings folder is created first, so this subfolder has a parent and the XML
                 // write below has a target.
-                Directory.CreateDirectory(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout");
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder + @"\DG_Layout");
             }
 
             //Write Table to XML File
-            dataTable.WriteXml(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout\frmMain.xml", XmlWriteMode.WriteSchema);
+            dataTable.WriteXml(AppEnvironment.AppDataFolder + @"\DG_Layout\frmMain.xml", XmlWriteMode.WriteSchema);
 #endregion
         }
 
         /// <summary>
-        /// Writes five fixed preset rows to Settings\DG_Layout\DGInfo.xml, together with the
-        /// schema.
+        /// Writes five fixed preset rows to the profile file, profile.xml, that LoadProfiles reads,
+        /// together with the schema.
         /// </summary>
         private void SaveEncoderPresets()
         {
@@ -121,20 +121,20 @@ namespace FreeFLACToMP3Converter4dots
             }
 
             //create the Settings folder if it does not exist.
-            if (!Directory.Exists(AppEnvironment.GlobalSettingsFolder))
+            if (!Directory.Exists(AppEnvironment.AppDataFolder))
             {
                 // Creating the parent folder first keeps the order the same as in SaveGridColumns.
-                Directory.CreateDirectory(AppEnvironment.GlobalSettingsFolder);
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder);
             }
 
             //create the Settings\DG_Layout folder if it does not exist.
-            if (!Directory.Exists(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout"))
+            if (!Directory.Exists(AppEnvironment.AppDataFolder + @"\DG_Layout"))
             {
-                Directory.CreateDirectory(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout");
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder + @"\DG_Layout");
             }
 
             //Write Table to XML File
-            dataTable.WriteXml(AppEnvironment.GlobalSettingsFolder + @"\DG_Layout\DGInfo.xml", XmlWriteMode.WriteSchema);
+            dataTable.WriteXml(AppEnvironment.AppDataFolder + "\\profile.xml", XmlWriteMode.WriteSchema);
         }
     }
 }

@@ -18,14 +18,14 @@ public partial class frmMain : CustomForm
         {
             this.Cursor = Cursors.WaitCursor;
             // check if file is good
-            if (!AppEnvironment.IsThisMusicFileGood(filePath))
+            if (!AppEnvironment.IsSupportedFile(filePath))
             {
                 return;
             }
             // get info about file
             DataRow row = filesTable.NewRow();
-            row["FilePath"] = filePath;
-            row["outFilePath"] = BuildOutputPath(filePath);
+            row["File"] = filePath;
+            row["OutputFile"] = BuildOutputPath(filePath);
             FileInfo fileInfo = new FileInfo(filePath);
             long length = fileInfo.Length;
             decimal sizeKb = length / new decimal(1024);
@@ -36,9 +36,9 @@ public partial class frmMain : CustomForm
             row["LastWriteDate"] = fileInfo.LastWriteTime.ToString();
             row["ExitCode"] = 0;
             row["CreationTime"] = fileInfo.CreationTime.ToString();
-            row["InProgress"] = true;
+            row["Selected"] = true;
             Process probe = new Process();
-            probe.StartInfo.FileName = "ffmpeg.exe";
+            probe.StartInfo.FileName = "FFmpeg\\ffmpeg.exe";
             probe.StartInfo.CreateNoWindow = true;
             probe.StartInfo.UseShellExecute = false;
             probe.StartInfo.RedirectStandardInput = true;
@@ -89,7 +89,7 @@ public partial class frmMain : CustomForm
             }
             row["Channels"] = info.Channels;
             row["Bitrate"] = info.Bitrate;
-            row["SamplingRate"] = info.SamplingRate;
+            row["Frequency"] = info.SamplingRate;
             // duration
             int start = output.IndexOf("Duration:");
             // The check is "> 0", not ">= 0", so a "Duration:" at the very start of the output is
@@ -114,13 +114,13 @@ public partial class frmMain : CustomForm
                 {
                     seconds = int.Parse(durationText);
                 }
-                row["NumSecDuration"] = seconds;
+                row["Duration"] = seconds;
                 // Whole seconds split into hours, minutes and seconds. For example, 3725 gives
                 // "01:02:05". Hours wrap at 24 because TimeSpan.Hours drops whole days.
                 TimeSpan time = new TimeSpan(0, 0, seconds);
-                row["Duration"] = time.Hours.ToString("00") + ":" + time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
+                row["DurationStr"] = time.Hours.ToString("00") + ":" + time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
                 row["Status"] = "Ready";
-                row["Progress"] = row["Duration"];
+                row["Progress"] = row["DurationStr"];
             }
             // ffmpeg has already been awaited above, so this only acts if WaitForExit returned
             // early.
@@ -388,7 +388,7 @@ public partial class frmMain : CustomForm
         int index = 0;
         while (index < filesTable.Rows.Count)
         {
-            filesTable.Rows[index]["outFilePath"] = BuildOutputPath(filesTable.Rows[index]["FilePath"].ToString());
+            filesTable.Rows[index]["OutputFile"] = BuildOutputPath(filesTable.Rows[index]["File"].ToString());
             index += 1;
         }
     }
@@ -413,7 +413,7 @@ public partial class frmMain : CustomForm
             {
                 this.Cursor = Cursors.WaitCursor;
                 string[] files = null;
-                if (AppEnvironment.Confirm("Also load files in sub-folders ?", "Add files") == DialogResult.Yes)
+                if (AppEnvironment.AskYesNo("Also load files in sub-folders ?", "Add files") == DialogResult.Yes)
                 {
                     files = Directory.GetFiles(folderBrowserDialog.SelectedPath, "*.*", SearchOption.AllDirectories);
                 }
@@ -425,7 +425,7 @@ public partial class frmMain : CustomForm
                 while (index < files.Length)
                 {
                     // only supported extensions
-                    if (AppEnvironment.SupportedExtensions.IndexOf("[" + Path.GetExtension(files[index]).ToLower()) >= 0)
+                    if (AppEnvironment.SupportedExtensions2.IndexOf("[" + Path.GetExtension(files[index]).ToLower()) >= 0)
                     {
                         // analize file
                         AddFileRow(files[index]);

@@ -45,7 +45,7 @@ namespace FreeFLACToMP3Converter4dots
                     this.isPlaying = false;
                     this.refreshTimer.Enabled = false;
                     this.toolStopButton.Image = ImageResources.flash1;
-                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StartCaptionMessage);
+                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Convert);
                 }
             }
             else if (this.isBusy2)
@@ -55,7 +55,7 @@ namespace FreeFLACToMP3Converter4dots
                 this.refreshTimer.Enabled = true;
                 ProcessSuspender.ResumeProcess(this.converterProcess.Id);
                 this.toolStopButton.Image = ImageResources.media_pause;
-                this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StopCaptionMessage);
+                this.toolStopButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
             }
             else
             {
@@ -67,12 +67,12 @@ namespace FreeFLACToMP3Converter4dots
                     this.errorLog = "";
                     this.FirstOutputFile = "";
                     this.CompletedSecs = 0;
-                    AppEnvironment.CurrentProfile = this.formatSettings[this.profileComboBox.SelectedIndex];
+                    AppEnvironment.FormatSettings = this.formatSettings[this.profileComboBox.SelectedIndex];
                     DirectoryCreator.EnsureDirectory(this.cmbOutputDir.Text.Trim());
                     // The localized "current folder" placeholder, on its own or as a prefix, is
                     // not a real path, so no folder is created for it. Creation failure stops the
                     // run, and finally shows the log.
-                    if (!(this.cmbOutputDir.Text.Trim().StartsWith(Localizer.Translate(ResourcesTexts.OutputFolderCurrentFolder) + @"\") || (this.cmbOutputDir.Text.ToString().Trim() == Localizer.Translate(ResourcesTexts.OutputFolderCurrentFolder))) && !Directory.Exists(this.cmbOutputDir.Text.ToString()))
+                    if (!(this.cmbOutputDir.Text.Trim().StartsWith(Localizer.Translate(UiStrings.Same_as_Input_File) + @"\") || (this.cmbOutputDir.Text.ToString().Trim() == Localizer.Translate(UiStrings.Same_as_Input_File))) && !Directory.Exists(this.cmbOutputDir.Text.ToString()))
                     {
                         try
                         {
@@ -80,7 +80,7 @@ namespace FreeFLACToMP3Converter4dots
                         }
                         catch
                         {
-                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderError);
+                            this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Error__Could_not_create_Output_Folder__);
                             return;
                         }
                     }
@@ -88,24 +88,24 @@ namespace FreeFLACToMP3Converter4dots
                     // rooted on no drive or relative to the current drive.
                     if ((this.cmbOutputDir.Text.Trim() == string.Empty) || this.cmbOutputDir.Text.StartsWith(@"\"))
                     {
-                        this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderNotExist);
+                        this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Please_specify_a_valid_Output_Folder__);
                     }
                     else
                     {
                         if (this.filesTable.Rows.Count == 0)
                         {
-                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderQueueError);
+                            this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Please_add_at_least_one_File_to_Convert__);
                         }
                         else
                         {
                             DirectoryCreator.EnsureDirectory(this.cmbOutputDir.Text.Trim());
                             this.TotalSecs = 0;
                             // Progress is reset and the durations are totalled before any encoding
-                            // starts. TotalSeconds must hold a boxed int, or the cast throws.
+                            // starts. Duration must hold a boxed int, or the cast throws.
                             for (int num = 0; num < this.filesTable.Rows.Count; num++)
                             {
                                 this.filesTable.Rows[num]["Progress"] = 0;
-                                this.TotalSecs += (int) this.filesTable.Rows[num]["TotalSeconds"];
+                                this.TotalSecs += (int) this.filesTable.Rows[num]["Duration"];
                             }
                             this.progressBar.Maximum = this.TotalSecs;
                             this.progressBar.Value = 0;
@@ -114,12 +114,12 @@ namespace FreeFLACToMP3Converter4dots
                                 this.ResetProbeProcess();
                                 // Every argument string starts with the --tt option set to the row
                                 // name, so the tag options later add a second --tt.
-                                this.sourceFilePath = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["Name"]) + "\" ";
+                                this.sourceFilePath = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["FileName"]) + "\" ";
                                 bool flag = false;
-                                // Only rows whose IsMetadata text equals "True" are converted.
+                                // Only rows whose Selected text equals "True" are converted.
                                 // Other rows are skipped silently but still count toward
                                 // TotalSecs, so the progress bar may not reach its maximum.
-                                if (this.filesTable.Rows[num2]["IsMetadata"].ToString() == string.Format(CultureInfo.InvariantCulture, "{0}", new object[] { bool.TrueString }))
+                                if (this.filesTable.Rows[num2]["Selected"].ToString() == string.Format(CultureInfo.InvariantCulture, "{0}", new object[] { bool.TrueString }))
                                 {
                                     // IndexOf returns -1 when the decoder text has no "--", and
                                     // Substring then throws. The text must contain the separator.
@@ -179,7 +179,7 @@ namespace FreeFLACToMP3Converter4dots
                                     // output file are added.
                                     if (!flag)
                                     {
-                                        if (AppEnvironment.CurrentProfile.AudioChannels == "Stereo")
+                                        if (AppEnvironment.FormatSettings.AudioChannels == "Stereo")
                                         {
                                             this.sourceFilePath = this.sourceFilePath + "-mf ";
                                         }
@@ -189,28 +189,28 @@ namespace FreeFLACToMP3Converter4dots
                                         }
                                         // "44100Hz" becomes "44100" because the encoder expects a
                                         // bare number.
-                                        this.sourceFilePath = this.sourceFilePath + "-s " + AppEnvironment.CurrentProfile.SamplingRate.Replace("Hz", "");
-                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.CurrentProfile.BitRate;
-                                        if (AppEnvironment.CurrentProfile.EncodeMode == "VBR")
+                                        this.sourceFilePath = this.sourceFilePath + "-s " + AppEnvironment.FormatSettings.SamplingRate.Replace("Hz", "");
+                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.FormatSettings.BitRate;
+                                        if (AppEnvironment.FormatSettings.EncodeMode == "VBR")
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + " -V " + AppEnvironment.CurrentProfile.VBRQuality + " ";
+                                            this.sourceFilePath = this.sourceFilePath + " -V " + AppEnvironment.FormatSettings.VBRQuality + " ";
                                         }
-                                        if (!AppEnvironment.CurrentProfile.KeepTheSameMetadata)
+                                        if (!AppEnvironment.FormatSettings.KeepTheSameMetadata)
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + "--tt \"" + EscapeArgument(AppEnvironment.CurrentProfile.Title) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tl \"" + EscapeArgument(AppEnvironment.CurrentProfile.Timestamp) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ta \"" + EscapeArgument(AppEnvironment.CurrentProfile.Author) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tb \"" + EscapeArgument(AppEnvironment.CurrentProfile.Copyright) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tc \"" + EscapeArgument(AppEnvironment.CurrentProfile.Comment) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tn \"" + EscapeArgument(AppEnvironment.CurrentProfile.Album) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tr \"" + EscapeArgument(AppEnvironment.CurrentProfile.Track) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ty \"" + EscapeArgument(AppEnvironment.CurrentProfile.Date) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tp \"" + EscapeArgument(AppEnvironment.CurrentProfile.Artist) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tg \"" + EscapeArgument(AppEnvironment.CurrentProfile.Genre) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ID3" + (AppEnvironment.CurrentProfile.ID3v2 ? "v2 " : "v1 ");
+                                            this.sourceFilePath = this.sourceFilePath + "--tt \"" + EscapeArgument(AppEnvironment.FormatSettings.Title) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tl \"" + EscapeArgument(AppEnvironment.FormatSettings.Timestamp) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ta \"" + EscapeArgument(AppEnvironment.FormatSettings.Author) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tb \"" + EscapeArgument(AppEnvironment.FormatSettings.Copyright) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tc \"" + EscapeArgument(AppEnvironment.FormatSettings.Comment) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tn \"" + EscapeArgument(AppEnvironment.FormatSettings.Album) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tr \"" + EscapeArgument(AppEnvironment.FormatSettings.Track) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ty \"" + EscapeArgument(AppEnvironment.FormatSettings.Date) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tp \"" + EscapeArgument(AppEnvironment.FormatSettings.Artist) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--tg \"" + EscapeArgument(AppEnvironment.FormatSettings.Genre) + "\" ";
+                                            this.sourceFilePath = this.sourceFilePath + "--ID3" + (AppEnvironment.FormatSettings.ID3v2 ? "v2 " : "v1 ");
                                         }
                                     }
-                                    int num4 = int.Parse(AppEnvironment.CurrentProfile.VolumeControl.Replace("%", ""));
+                                    int num4 = int.Parse(AppEnvironment.FormatSettings.VolumeControl.Replace("%", ""));
                                     decimal num3 = new decimal(100);
                                     // Scales the volume percentage to a base of 256, so 100% gives
                                     // 256, 50% gives 128 and 75% gives 192. The decimal division
@@ -218,24 +218,24 @@ namespace FreeFLACToMP3Converter4dots
                                     // is not a whole number, and the finally block still runs.
                                     num4 = (int) (((decimal) (num4 * 0x100)) / num3);
                                     this.sourceFilePath = this.sourceFilePath + "-v " + num4.ToString();
-                                    // Kept before ReadFileName is read below.
+                                    // Kept before OutputFile is read below.
                                     this.RefreshOutputPaths();
-                                    this.sourceFilePath = this.sourceFilePath + " \"" + this.filesTable.Rows[num2]["ReadFileName"].ToString() + "\" ";
+                                    this.sourceFilePath = this.sourceFilePath + " \"" + this.filesTable.Rows[num2]["OutputFile"].ToString() + "\" ";
                                     // Only the first converted file is recorded, because
                                     // FirstOutputFile is cleared at the start of each run.
                                     if (this.FirstOutputFile == string.Empty)
                                     {
-                                        this.FirstOutputFile = this.filesTable.Rows[num2]["ReadFileName"].ToString();
+                                        this.FirstOutputFile = this.filesTable.Rows[num2]["OutputFile"].ToString();
                                     }
-                                    if (!Directory.Exists(Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString())))
+                                    if (!Directory.Exists(Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString())))
                                     {
                                         try
                                         {
-                                            DirectoryInfo info2 = Directory.CreateDirectory(Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString()));
+                                            DirectoryInfo info2 = Directory.CreateDirectory(Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString()));
                                         }
                                         catch
                                         {
-                                            this.errorLog = this.errorLog + Localizer.Translate(ResourcesTexts.OutputFolderError) + @"\" + Path.GetDirectoryName(this.filesTable.Rows[num2]["ReadFileName"].ToString());
+                                            this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Error__Could_not_create_Output_Folder__) + @"\" + Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString());
                                             // A file whose output folder cannot be created is
                                             // logged and skipped, and the queue goes on with the
                                             // next row.
@@ -252,7 +252,7 @@ namespace FreeFLACToMP3Converter4dots
                                     this.conversionWorker.RunWorkerAsync();
                                     this.toolStopButton.Image = ImageResources.media_pause;
                                     this.ToolbarButton.Enabled = true;
-                                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StopCaptionMessage);
+                                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
                                     // Waits for the worker without freezing the UI. DoEvents lets
                                     // the button clicks for pause, resume and stop re-enter this
                                     // handler while it waits, and it also keeps the files running
@@ -296,12 +296,12 @@ namespace FreeFLACToMP3Converter4dots
                             {
                                 if (this.errorLog != string.Empty)
                                 {
-                                    frmError c = new frmError(Localizer.Translate(ResourcesTexts.FinishFFMPEG), this.errorLog);
+                                    frmError c = new frmError(Localizer.Translate(UiStrings.Operation_completed_with_Errors__), this.errorLog);
                                     DialogResult result1 = c.ShowDialog();
                                 }
                                 else
                                 {
-                                    AppEnvironment.ShowMessage(Resources.EncodingFinish);
+                                    AppEnvironment.ShowMessage(UiStrings.Operation_completed_successfully__);
                                 }
                             }
                         }
@@ -312,7 +312,7 @@ namespace FreeFLACToMP3Converter4dots
                     }
                     this.toolStopButton.Image = ImageResources.flash1;
                     this.ToolbarButton.Enabled = false;
-                    this.toolStopButton.Text = Localizer.Translate(ResourcesTexts.StartCaptionMessage);
+                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Convert);
                 }
             }
         }
@@ -375,7 +375,7 @@ namespace FreeFLACToMP3Converter4dots
             // back.
             this.trayIcon.Visible = true;
             base.Visible = false;
-            this.trayIcon.Text = AppEnvironment.AppName;
+            this.trayIcon.Text = AppEnvironment.AppTitle;
         }
     }
 }

@@ -197,7 +197,7 @@ namespace FreeFLACToMP3Converter4dots
         {
             for (int i = 0; i < filesTable.Rows.Count; i++)
             {
-                filesTable.Rows[i]["_destination"] = BuildOutputPath(filesTable.Rows[i]["filename"].ToString());
+                filesTable.Rows[i]["OutputFile"] = BuildOutputPath(filesTable.Rows[i]["File"].ToString());
             }
         }
         private void OnRefreshOutputPathsClick(object sender, EventArgs e)
@@ -380,10 +380,10 @@ namespace FreeFLACToMP3Converter4dots
             profileNames.Clear();
             // A default preset file is written first when none exists, so that ReadXml always has
             // a file to read.
-            if (!File.Exists(AppEnvironment.DataFolder + "\\profile.xml"))
+            if (!File.Exists(AppEnvironment.AppDataFolder + "\\profile.xml"))
                 SaveEncoderPresets();
 
-            dtprofile.ReadXml(AppEnvironment.DataFolder + "\\profile.xml");
+            dtprofile.ReadXml(AppEnvironment.AppDataFolder + "\\profile.xml");
             // A profile file without these columns gets them added, so the reads below find them.
             // The missing values come back as empty strings.
             if (dtprofile.Columns.IndexOf("date") < 0)

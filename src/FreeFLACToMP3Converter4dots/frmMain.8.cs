@@ -276,12 +276,12 @@ namespace FreeFLACToMP3Converter4dots
 
         void OpenHelpPage(object sender, System.EventArgs e)
         {
-            Process.Start(AppEnvironment.HelpUrl);
+            Process.Start(AppEnvironment.HomePageUrl);
         }
 
         void OnCheckUpdateClick(object sender, System.EventArgs e)
         {
-            UpdateHelper.CheckVersion(false);
+            AppEnvironment.CheckForUpdates();
         }
 
         void OnGridKeyDown(object sender, KeyEventArgs e)

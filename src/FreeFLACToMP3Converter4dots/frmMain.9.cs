@@ -15,7 +15,7 @@ namespace FreeFLACToMP3Converter4dots
         void SaveProfileButton_Click(object o, EventArgs e)
         {
             // The user must confirm before anything is validated or written.
-            if (AppEnvironment.ShowYesNo(Strings.Get(13994), Strings.Get(14083)) != DialogResult.Yes) return;
+            if (AppEnvironment.AskYesNo(Strings.Get(13994), Strings.Get(14083)) != DialogResult.Yes) return;
             if (profileComboBox.Text.Trim() == string.Empty) { AppEnvironment.ShowMessage(Strings.Get(14112)); return; } // no profile selected
             string profileName = profileComboBox.Text;
             FormatSetting setting = (FormatSetting)propertyGrid.SelectedObject;
@@ -58,15 +58,15 @@ namespace FreeFLACToMP3Converter4dots
             Instance.dtprofile.Rows.InsertAt(row, profileComboBox.SelectedIndex);
             // The old settings file is removed first and any failure is ignored; WriteXml below
             // overwrites it in any case.
-            try { File.Delete(AppEnvironment.UserDataFolder + Strings.Get(14398)); } catch { }
+            try { File.Delete(AppEnvironment.AppDataFolder + Strings.Get(14398)); } catch { }
             
-            if (!Directory.Exists(AppEnvironment.UserDataFolder))
-                Directory.CreateDirectory(AppEnvironment.UserDataFolder);
-            if (!Directory.Exists(AppEnvironment.UserDataFolder + Strings.Get(10128)))
-                Directory.CreateDirectory(AppEnvironment.UserDataFolder + Strings.Get(10128));
+            if (!Directory.Exists(AppEnvironment.AppDataFolder))
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder);
+            if (!Directory.Exists(AppEnvironment.AppDataFolder + Strings.Get(10128)))
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder + Strings.Get(10128));
             // The schema is written with the data so column types such as the boolean fields come
             // back typed when the file is read.
-            Instance.dtprofile.WriteXml(AppEnvironment.UserDataFolder + Strings.Get(14398), System.Data.XmlWriteMode.WriteSchema);
+            Instance.dtprofile.WriteXml(AppEnvironment.AppDataFolder + Strings.Get(14398), System.Data.XmlWriteMode.WriteSchema);
         }
 
         void NewProfileButton_Click(object o, EventArgs e)
@@ -216,18 +216,5 @@ namespace FreeFLACToMP3Converter4dots
             }
             base.Dispose(disposing);
         }
-
-        ComboBox profileComboBox;
-        PropertyGrid propertyGrid;
-
-        ToolStripMenuItem languageMenu;
-        public DataTable dtprofile;
-        List<FormatSetting> formatSettings;
-        List<string> profileNames;
-        System.ComponentModel.IContainer components;
-
-        public static frmMain Instance = null;
-
-
     }
 }

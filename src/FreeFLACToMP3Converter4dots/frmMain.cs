@@ -216,8 +216,8 @@ namespace FreeFLACToMP3Converter4dots
             Col = filesTable.Columns.Add("Format");
             Col = filesTable.Columns.Add("ConvertState");
             Col = filesTable.Columns.Add("Position");
-            // Duration, ProcessID, Bitrate and the volume columns are typed. The others are
-            // untyped and default to string.
+            // Duration, ProcessID, Bitrate, NumChannels and the volume columns are typed. The
+            // others are untyped and default to string.
             Col = filesTable.Columns.Add("Duration", typeof(Int32));
             Col = filesTable.Columns.Add("DurationStr");
             Col = filesTable.Columns.Add("ProcessID", typeof(Int32));
@@ -233,6 +233,16 @@ namespace FreeFLACToMP3Converter4dots
             Col = filesTable.Columns.Add("VolumeLevel", typeof(Decimal));
             Col = filesTable.Columns.Add("VolumeMagnitude", typeof(Decimal));
             Col = filesTable.Columns.Add("Cover");
+            Col = filesTable.Columns.Add("FileName");
+            Col = filesTable.Columns.Add("NumTags");
+            Col = filesTable.Columns.Add("Fize");
+            Col = filesTable.Columns.Add("LastWriteDate");
+            Col = filesTable.Columns.Add("ExitCode");
+            Col = filesTable.Columns.Add("CreationTime");
+            Col = filesTable.Columns.Add("NumChannels", typeof(Int32));
+            Col = filesTable.Columns.Add("Metadata");
+            Col = filesTable.Columns.Add("Status");
+            Col = filesTable.Columns.Add("Progress");
         }
 
 
@@ -283,7 +293,7 @@ namespace FreeFLACToMP3Converter4dots
         void SetAllChecked(bool on32bit)
         {
 
-            System.Collections.IEnumerator myEnumerator = dgFiles.Rows.GetEnumerator();
+            System.Collections.IEnumerator myEnumerator = ((System.Collections.IEnumerable)dgFiles.Rows).GetEnumerator();
 
             while (myEnumerator.MoveNext())
             {

@@ -5,7 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FreeFLACToMP3Converter4dots;
 
@@ -29,6 +31,12 @@ namespace Resources
         public static string SupportedExtensions2 = Strings.GetString(19926);
         public static string ProgramFolderName = Strings.GetString(19937);
         public static string HomePageUrl = Strings.GetString(20075);
+
+        // The open dialog's filter: the files whose extensions SupportedExtensions2 lists, each
+        // as "[" and the extension, then all files.
+        public static string OpenFilter = Localizer.Translate("Audio Files") + "|"
+            + string.Join(";", Regex.Matches(SupportedExtensions2, @"\[\.(\w+)").Cast<Match>().Select(m => "*." + m.Groups[1].Value))
+            + "|" + Localizer.Translate("All Files") + "|*.*";
 
         public static FormatSetting FormatSettings = new FormatSetting();
 

@@ -20,9 +20,18 @@ namespace Resources
             }
         }
 
+		internal static string Get(int index) { return GetString(index); }
+
+		internal static string c8e7ae8ea9fb0216ac2c25b91187cb7f4(int index) { return GetString(index); }
+
 		internal static string GetString(int index)
 		{
 			int length = 0;
+
+			// Without the table's resource there is no data: an offset past its end gives the
+			// empty string, as a zero length does.
+			if (index >= data.Length)
+				return string.Empty;
 			
 			// The length prefix works as follows: high bit clear means one byte; bits 10 mean two
 			// bytes, 14-bit; bits 11 mean four bytes, 30-bit. For example, 0x81 0x02 gives 258
