@@ -9,8 +9,8 @@ namespace FreeFLACToMP3Converter4dots
     public partial class frmMain : CustomForm
     {
         /// <summary>
-        /// Saves each dgFiles column's name and visibility to Settings\DG_Layout\frmMain.xml, with
-        /// the schema included so the column types can be read back.
+        /// Saves each dgFiles column's name and visibility to DG_Layout\frmMain.xml in the data
+        /// folder, with the schema included so that LoadColumnVisibility reads them back typed.
         /// </summary>
         private void SaveGridColumns()
         {
