@@ -147,13 +147,18 @@ namespace MediaSlider
         public int RangeStartPixels
         {
             get { return rangeStartPixels; }
-            set { rangeStartPixels = ForSetValuePixels ? value : Math.Max(MinRangeStartPixels, Math.Min(value, MaxRangeEndPixels)); this.Invalidate(); }
+            set { rangeStartPixels = ForSetValuePixels ? value : WithinTrack(value); this.Invalidate(); }
         }
 
         public int RangeEndPixels
         {
             get { return rangeEndPixels; }
-            set { rangeEndPixels = ForSetValuePixels ? value : Math.Max(MinRangeStartPixels, Math.Min(value, MaxRangeEndPixels)); this.Invalidate(); }
+            set { rangeEndPixels = ForSetValuePixels ? value : WithinTrack(value); this.Invalidate(); }
+        }
+
+        private int WithinTrack(int pixels)
+        {
+            return Math.Max(MinRangeStartPixels, Math.Min(pixels, MaxRangeEndPixels));
         }
 
         public int RangeStart
@@ -199,13 +204,11 @@ namespace MediaSlider
                 return;
             if (IsForRangeSelect)
             {
-                bool forSet = ForSetValuePixels;
-                ForSetValuePixels = false;
                 if (Math.Abs(e.X - rangeStartPixels) <= Math.Abs(e.X - rangeEndPixels))
-                    RangeStartPixels = Math.Min(e.X, rangeEndPixels);
+                    rangeStartPixels = WithinTrack(Math.Min(e.X, rangeEndPixels));
                 else
-                    RangeEndPixels = Math.Max(e.X, rangeStartPixels);
-                ForSetValuePixels = forSet;
+                    rangeEndPixels = WithinTrack(Math.Max(e.X, rangeStartPixels));
+                this.Invalidate();
             }
             else
             {
