@@ -39,11 +39,13 @@ namespace FreeFLACToMP3Converter4dots
                 Graphics g = e.Graphics;
                 int width = this.Width;
                 int height = this.Height;
-                LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, width, height),
+                using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, width, height),
                     Color.White, Color.FromArgb(190, 190, 190),
-                    LinearGradientMode.ForwardDiagonal);
-                brush.GammaCorrection = true;
-                g.FillRectangle(brush, 0, 0, width, height);
+                    LinearGradientMode.ForwardDiagonal))
+                {
+                    brush.GammaCorrection = true;
+                    g.FillRectangle(brush, 0, 0, width, height);
+                }
             }
             catch
             {

@@ -72,7 +72,7 @@ namespace FreeFLACToMP3Converter4dots
         void NewProfileButton_Click(object o, EventArgs e)
         {
             frmProfileName profileDialog = new frmProfileName();
-            if (profileDialog.ShowDialog() != DialogResult.OK) return;
+            if (profileDialog.ShowDialog() != DialogResult.OK) { profileDialog.Dispose(); return; }
             // copy the selected profile, and add in the end a new row (=new profile)
             DataRow sourceRow = dtprofile.Rows[profileComboBox.SelectedIndex];
 
@@ -86,6 +86,7 @@ namespace FreeFLACToMP3Converter4dots
             // Only the name differs from the source profile; the dialog does not check it against
             // existing names.
             newRow[Strings.Get(10180)] = profileDialog.txtProfileName.Text;
+            profileDialog.Dispose();
             Instance.dtprofile.Rows.Add(newRow);
             DataRow row = newRow;
             FormatSetting setting = new FormatSetting();

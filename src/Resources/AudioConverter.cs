@@ -25,11 +25,13 @@ namespace Resources
                 Graphics g = pevent.Graphics;
                 int width = this.Width;
                 int height = this.Height;
-                LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, width, height),
+                using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, width, height),
                     Color.FromArgb(245, 245, 245), Color.FromArgb(190, 190, 190),
-                    LinearGradientMode.ForwardDiagonal);
-                brush.GammaCorrection = true;
-                g.FillRectangle(brush, 0, 0, width, height);
+                    LinearGradientMode.ForwardDiagonal))
+                {
+                    brush.GammaCorrection = true;
+                    g.FillRectangle(brush, 0, 0, width, height);
+                }
             }
             catch
             {

@@ -50,41 +50,43 @@ namespace Resources
                     v = 100;
                 float dValue = v/100f;
 
-                Brush backGroundBrush = new System.Drawing.SolidBrush(cellStyle.BackColor);
-                Brush foreBrush = new System.Drawing.SolidBrush(cellStyle.ForeColor);
-                
-                // The base draws background, border and selection but not its image content.
-                base.Paint(g, clipBounds, cellBounds, rowIndex, cellState, value, 
-                    formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & 
-                    ~DataGridViewPaintParts.ContentForeground);
-                
-                if (dValue > 0)
+                using (Brush backGroundBrush = new System.Drawing.SolidBrush(cellStyle.BackColor))
+                using (Brush foreBrush = new System.Drawing.SolidBrush(cellStyle.ForeColor))
                 {
-                    // Width is the fraction of the full cell width minus 4. For example, 50 in a
-                    // 204px cell gives 0.5*204-4 = 98px. Small percentages in narrow cells can
-                    // reach zero, and a zero-width brush rectangle throws.
-                    Rectangle progressRect = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2,
-                        System.Convert.ToInt32(dValue * cellBounds.Width - 4), cellBounds.Height - 4);
-
-                    using (LinearGradientBrush brush = new LinearGradientBrush(progressRect,
-                        Color.LightGreen, Color.DarkGreen, LinearGradientMode.Vertical))
+                
+                    // The base draws background, border and selection but not its image content.
+                    base.Paint(g, clipBounds, cellBounds, rowIndex, cellState, value, 
+                        formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & 
+                        ~DataGridViewPaintParts.ContentForeground);
+                
+                    if (dValue > 0)
                     {
-                        g.FillRectangle(brush, cellBounds.X + 2, cellBounds.Y + 2,
-                            System.Convert.ToInt32(dValue * cellBounds.Width - 4), cellBounds.Height - 4);
-                        // The percentage and the suffix from the string table are drawn over the
-                        // left end of the bar.
-                        g.DrawString(v.ToString() + Strings.GetString(52), cellStyle.Font, foreBrush,
-                            cellBounds.X + 6, cellBounds.Y + 4);
+                        // Width is the fraction of the full cell width minus 4. For example, 50 in a
+                        // 204px cell gives 0.5*204-4 = 98px. The brush rectangle is at least 1px
+                        // wide, so small percentages still get their text.
+                        Rectangle progressRect = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2,
+                            Math.Max(1, System.Convert.ToInt32(dValue * cellBounds.Width - 4)), cellBounds.Height - 4);
+
+                        using (LinearGradientBrush brush = new LinearGradientBrush(progressRect,
+                            Color.LightGreen, Color.DarkGreen, LinearGradientMode.Vertical))
+                        {
+                            g.FillRectangle(brush, cellBounds.X + 2, cellBounds.Y + 2,
+                                System.Convert.ToInt32(dValue * cellBounds.Width - 4), cellBounds.Height - 4);
+                            // The percentage and the suffix from the string table are drawn over the
+                            // left end of the bar.
+                            g.DrawString(v.ToString() + Strings.GetString(52), cellStyle.Font, foreBrush,
+                                cellBounds.X + 6, cellBounds.Y + 4);
+                        }
                     }
-                }
-                else
-                {
-                    if (this.DataGridView.CurrentRow.Index == rowIndex)
-                        g.DrawString("", cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor),
-                            cellBounds.X + 6, cellBounds.Y + 2);
                     else
-                        g.DrawString("", cellStyle.Font, foreBrush, cellBounds.X + 6, cellBounds.Y + 2);
-                }                    
+                    {
+                        if (this.DataGridView.CurrentRow.Index == rowIndex)
+                            using (Brush selectionBrush = new SolidBrush(cellStyle.SelectionForeColor))
+                                g.DrawString("", cellStyle.Font, selectionBrush, cellBounds.X + 6, cellBounds.Y + 2);
+                        else
+                            g.DrawString("", cellStyle.Font, foreBrush, cellBounds.X + 6, cellBounds.Y + 2);
+                    }                    
+                }
             }
             catch
             {}
