@@ -1,4 +1,5 @@
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -205,6 +206,85 @@ namespace Tests
                 Assert.Equal(new Rectangle(40, 30, 700, 500), next.Bounds);
                 Assert.False(next.dgFiles.Columns[5].Visible);
                 Assert.True(next.dgFiles.Columns[4].Visible);
+            }
+        }
+
+        [Fact]
+        public void DraggingFilesOverTheListAcceptsThemAndLeavesDeleteAfterConvertingOff()
+        {
+            using (frmMain form = Ui.Start())
+            {
+                DragEventArgs files = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/music/a.flac" }),
+                    0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                DragEventArgs text = new DragEventArgs(new DataObject(DataFormats.Text, "a"),
+                    0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+
+                Ui.Call(form.dgFiles, "OnDragEnter", files);
+                Ui.Call(form.dgFiles, "OnDragEnter", text);
+
+                Assert.Equal(DragDropEffects.All, files.Effect);
+                Assert.Equal(DragDropEffects.None, text.Effect);
+                Assert.False(Ui.Field<bool>(form, "deleteSourceAfter"));
+            }
+        }
+
+        [Fact]
+        public void OpeningTheOutputFolderWithNoFileInTheListShowsItsMessage()
+        {
+            using (frmMain form = Ui.Start())
+            {
+                form.cmbOutputDir.Text = System.IO.Path.GetTempPath();
+
+                string output = Ui.Console(() => Ui.Call(form, "OpenContainingFolder", null, System.EventArgs.Empty));
+
+                Assert.Equal(System.Environment.NewLine, output);
+            }
+        }
+
+        [Fact]
+        public void CancellingAConversionStopsTheEncoderAndLogsNoLaterLine()
+        {
+            using (frmMain form = Ui.Start())
+            {
+                Process encoder = new Process();
+                encoder.StartInfo.FileName = "/bin/sh";
+                encoder.StartInfo.Arguments = "-c \"echo first >&2; sleep 3; echo second >&2\"";
+                encoder.StartInfo.UseShellExecute = false;
+                encoder.StartInfo.RedirectStandardError = true;
+                Ui.SetField(form, "converterProcess", encoder);
+                Ui.Field<System.ComponentModel.BackgroundWorker>(form, "conversionWorker").CancelAsync();
+
+                Ui.Call(form, "ConvertDoWork", null, null);
+
+                Assert.True(encoder.HasExited);
+                Assert.DoesNotContain("second", Ui.Field<string>(form, "errorLog"));
+            }
+        }
+
+        [Fact]
+        public void TheClipDialogAddsAndDeletesSegmentsUntilNoneIsLeft()
+        {
+            using (frmMain form = Ui.Start())
+            {
+                DataRow clip = AddFiles(form, "/music/a.flac").Rows[0];
+                using (frmClip dialog = new frmClip(clip))
+                {
+                    dialog.Show();
+                    Button add = Ui.Field<Button>(dialog, "btnAdd");
+                    Button delete = Ui.Field<Button>(dialog, "btnDelete");
+
+                    Ui.Call(add, "OnClick", System.EventArgs.Empty);
+                    Ui.Call(add, "OnClick", System.EventArgs.Empty);
+                    Assert.Equal(2, dialog.fplSegments.Controls.Count);
+
+                    Ui.Call(delete, "OnClick", System.EventArgs.Empty);
+                    Ui.Call(delete, "OnClick", System.EventArgs.Empty);
+                    Assert.Empty(dialog.fplSegments.Controls);
+
+                    // With nothing left, a further delete does nothing.
+                    Ui.Call(delete, "OnClick", System.EventArgs.Empty);
+                    Assert.Empty(dialog.fplSegments.Controls);
+                }
             }
         }
 

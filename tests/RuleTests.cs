@@ -48,12 +48,25 @@ namespace Tests
                 GlowButton.GlowButton back = Ui.Field<GlowButton.GlowButton>(form, "forwardButton");
                 slider.Maximum = 100;
                 forward.Enabled = back.Enabled = true;
+                // The player stands in as a shell that keeps the commands it is sent.
+                string commands = System.IO.Path.GetTempFileName();
+                System.Diagnostics.Process player = new System.Diagnostics.Process();
+                player.StartInfo.FileName = "/bin/sh";
+                player.StartInfo.Arguments = "-c \"cat > '" + commands + "'\"";
+                player.StartInfo.UseShellExecute = false;
+                player.StartInfo.RedirectStandardInput = true;
+                player.Start();
+                Ui.SetField(form, "mainProcess", player);
 
                 slider.Value = 50;
                 Ui.Call(forward, "OnClick", EventArgs.Empty);
                 Assert.Equal(60, slider.Value);
                 Ui.Call(back, "OnClick", EventArgs.Empty);
                 Assert.Equal(50, slider.Value);
+                player.StandardInput.Close();
+                player.WaitForExit();
+                // Each seek sends the new position, not a stop.
+                Assert.Equal("60\n\n50\n\n", System.IO.File.ReadAllText(commands));
 
                 slider.Value = 4;
                 Ui.Call(back, "OnClick", EventArgs.Empty);

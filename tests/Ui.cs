@@ -29,6 +29,11 @@ namespace Tests
             return (T)owner.GetType().GetField(name, Members).GetValue(owner);
         }
 
+        public static void SetField(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, Members).SetValue(owner, value);
+        }
+
         public static object Call(object owner, string name, params object[] args)
         {
             Type type = owner as Type ?? owner.GetType();

@@ -257,7 +257,8 @@ namespace FreeFLACToMP3Converter4dots
                 return;
 
             MediaSegment deletedSegment = null;
-            // With a single segment left there is nothing else to activate, so null is passed on.
+            // With a single segment left there is nothing else to activate, so null is passed on
+            // and no segment stays active.
             if(fplSegments.Controls.Count != 1)
             {
                 for(int scan = 1; scan < fplSegments.Controls.Count; scan++)
@@ -278,7 +279,11 @@ namespace FreeFLACToMP3Converter4dots
             
             //* Remove the segment, dispose, and activate a different segment
             ActiveSegment.Dispose();
+            ActiveSegment = null;
             SetActiveSegment(deletedSegment);
+            // The segments left are numbered again, so a segment added later takes a free number.
+            for (int scan = 0; scan < fplSegments.Controls.Count; scan++)
+                ((MediaSegment)fplSegments.Controls[scan]).lblSegment.Text = global::Resources.Localizer.Translate("Segment") + "-" + (scan + 1).ToString("00");
 
             UpdateClipTotalDuration();
         }

@@ -114,11 +114,12 @@ namespace FreeFLACToMP3Converter4dots
                     strText += Localizer.Translate(Strings.Get(6969)) + Strings.Get(3819) + strLine.Substring(intIndex + 1) + Strings.Get(6432);
                     objNewMediaInfo.VideoFormat = strLine.Substring(intIndex + 1);
                     // Searches the whole report for its first occurrence, not the current line.
-                    // intIndexEnd is searched from intIndexStart, so both markers must be present
-                    // or Substring throws.
+                    // intIndexEnd is searched from intIndexStart, and the details are shown only
+                    // when both markers are present.
                     int intIndexStart = Details.IndexOf(Strings.Get(6994));
-                    int intIndexEnd = Details.IndexOf(Strings.Get(6189), intIndexStart);
-                    strText += Localizer.Translate(Strings.Get(7025)) + Strings.Get(3819) + Details.Substring(intIndexStart + Strings.Get(6994).Length, intIndexEnd - intIndexStart - Strings.Get(6994).Length) + Strings.Get(6406);
+                    int intIndexEnd = intIndexStart < 0 ? -1 : Details.IndexOf(Strings.Get(6189), intIndexStart);
+                    if (intIndexEnd >= 0)
+                        strText += Localizer.Translate(Strings.Get(7025)) + Strings.Get(3819) + Details.Substring(intIndexStart + Strings.Get(6994).Length, intIndexEnd - intIndexStart - Strings.Get(6994).Length) + Strings.Get(6406);
                     blnLastHeadingWasInvalid = false;
                 }
                 else if (strLine.StartsWith(Strings.Get(7048)))
@@ -170,8 +171,9 @@ namespace FreeFLACToMP3Converter4dots
                     // audio marker. It always takes the first match, even for a later audio
                     // stream.
                     int intIndexStart = Details.IndexOf(Strings.Get(7394));
-                    int intIndexEnd = Details.IndexOf(Strings.Get(6189), intIndexStart);
-                    strText += Localizer.Translate(Strings.Get(7425)) + Strings.Get(3819) + Details.Substring(intIndexStart + Strings.Get(7394).Length, intIndexEnd - intIndexStart - Strings.Get(7394).Length) + Strings.Get(6406);
+                    int intIndexEnd = intIndexStart < 0 ? -1 : Details.IndexOf(Strings.Get(6189), intIndexStart);
+                    if (intIndexEnd >= 0)
+                        strText += Localizer.Translate(Strings.Get(7425)) + Strings.Get(3819) + Details.Substring(intIndexStart + Strings.Get(7394).Length, intIndexEnd - intIndexStart - Strings.Get(7394).Length) + Strings.Get(6406);
                 }
                 else if (blnAudioSectionOpen && strLine.StartsWith(Strings.Get(7448)))
                 {

@@ -80,10 +80,9 @@ namespace FreeFLACToMP3Converter4dots
             LoadProfiles();
 
 
-            if (profileComboBox.Items.Count > 1)
+            if (profileComboBox.Items.Count > 2)
             {
-                // Selects the third profile, yet the guard only ensures two items. With exactly
-                // two profiles, index 2 is out of range and the setter throws.
+                // Selects the third profile when there is one.
                 profileComboBox.SelectedIndex = 2;
 
             }

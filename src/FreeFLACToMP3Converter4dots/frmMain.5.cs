@@ -71,9 +71,10 @@ public partial class frmMain : CustomForm
             {
                 if (string.IsNullOrEmpty(info.AudioFormat))
                 {
-                    // The row is never added here. The early return skips the Kill and Dispose
-                    // below, so the probe process object is left undisposed.
+                    // The row is never added here, and the probe is released before the early
+                    // return.
                     AppEnvironment.ShowMessage(Localizer.Translate("Unknown format") + ":" + filePath);
+                    probe.Dispose();
                     return;
                 }
                 else
@@ -104,15 +105,14 @@ public partial class frmMain : CustomForm
                 int dot = durationText.IndexOf(".");
                 int seconds = 0;
                 // Only the part before the first dot is parsed, so " 00:03:25.48" becomes "
-                // 00:03:25". int.Parse throws on text like that, which no catch here handles; only
-                // the finally block runs.
+                // 00:03:25", which is 205 seconds.
                 if (dot > 0)
                 {
-                    seconds = int.Parse(durationText.Substring(0, dot));
+                    seconds = (int)TimeSpan.Parse(durationText.Substring(0, dot)).TotalSeconds;
                 }
                 else
                 {
-                    seconds = int.Parse(durationText);
+                    seconds = (int)TimeSpan.Parse(durationText).TotalSeconds;
                 }
                 row["Duration"] = seconds;
                 // Whole seconds split into hours, minutes and seconds. For example, 3725 gives
@@ -290,7 +290,7 @@ public partial class frmMain : CustomForm
         {
             tracks = " tracks=1";
         }
-        bool ok = SendCommand(tracks + " \"\" stop");
+        bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
         positionSlider2.Value = newValue;
     }
 
@@ -308,7 +308,7 @@ public partial class frmMain : CustomForm
         {
             tracks = " tracks=1";
         }
-        bool ok = SendCommand(tracks + " \"\" stop");
+        bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
         positionSlider2.Value = newValue;
     }
 

@@ -190,10 +190,10 @@ namespace FreeFLACToMP3Converter4dots
                                         // "44100Hz" becomes "44100" because the encoder expects a
                                         // bare number.
                                         this.sourceFilePath = this.sourceFilePath + "-s " + AppEnvironment.FormatSettings.SamplingRate.Replace("Hz", "");
-                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.FormatSettings.BitRate;
+                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.FormatSettings.BitRate + " ";
                                         if (AppEnvironment.FormatSettings.EncodeMode == "VBR")
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + " -V " + AppEnvironment.FormatSettings.VBRQuality + " ";
+                                            this.sourceFilePath = this.sourceFilePath + "-V " + AppEnvironment.FormatSettings.VBRQuality + " ";
                                         }
                                         if (!AppEnvironment.FormatSettings.KeepTheSameMetadata)
                                         {

@@ -114,8 +114,8 @@ namespace FreeFLACToMP3Converter4dots
                     columnMenu.Items.Add(item);
                 }
             }
-            // The menu opens at the cancel button's position.
-            columnMenu.Show(new Point(cancelButton.Left, cancelButton.Top));
+            // The menu opens at the cancel button's position on the screen.
+            columnMenu.Show(cancelButton.Parent.PointToScreen(new Point(cancelButton.Left, cancelButton.Top)));
         }
 
         private void ReservedHandlerOne(object sender, EventArgs e)
@@ -252,9 +252,9 @@ namespace FreeFLACToMP3Converter4dots
 
         private void OpenContainingFolder(object sender, EventArgs e)
         {
-            // The message is shown only when the list is empty and the typed folder does not
-            // exist. Otherwise the folder is worked out from the current row.
-            if (filesTable.Rows.Count == 0 && !Directory.Exists(cmbOutputDir.Text))
+            // The message is shown when no file is current. Otherwise the folder is worked out
+            // from the current row.
+            if (dgFiles.CurrentRow == null)
             {
                 AppEnvironment.ShowMessage(Strings.Get(13560));
             }
@@ -347,7 +347,6 @@ namespace FreeFLACToMP3Converter4dots
             // Only file drops are accepted; any other dragged data shows the no-drop effect.
             if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true)
             {
-                deleteSourceAfter = true;
                 e.Effect = DragDropEffects.All;
             }
             else

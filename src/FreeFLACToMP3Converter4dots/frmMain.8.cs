@@ -49,8 +49,8 @@ namespace FreeFLACToMP3Converter4dots
             }
 
             string line;
-            // The inner loop reads standard error until it ends. The outer loop repeats until the
-            // encoder exits, so no output that arrives late is lost.
+            // The inner loop reads standard error until it ends or the run is cancelled. Then the
+            // encoder is waited for, so the outer loop ends once it has exited.
             do
             {
                 // Seconds finished before this file. The overall total is this base plus the
@@ -62,10 +62,12 @@ namespace FreeFLACToMP3Converter4dots
                 {
                     lastLine = line;
                     System.Windows.Forms.Application.DoEvents();
-                    // On cancellation only the inner read loop stops. The outer loop still waits
-                    // for the process to exit.
+                    // On cancellation the encoder is stopped and reading ends.
                     if (conversionWorker.CancellationPending)
+                    {
+                        try { converterProcess.Kill(); } catch { }
                         break;
+                    }
                     if (line.Contains(Strings.Get(13705)))
                     {
                         progressFound = true;
@@ -103,6 +105,7 @@ namespace FreeFLACToMP3Converter4dots
                 // kept as the error text.
                 if (!progressFound)
                     errorLog = errorLog + lastLine + Strings.Get(6432);
+                converterProcess.WaitForExit();
             } while (!converterProcess.HasExited);
         }
 

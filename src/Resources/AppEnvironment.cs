@@ -305,8 +305,11 @@ namespace Resources
                 while ((line = sr.ReadLine()) != null)
                 {
                     // Each line is split at Strings.GetString(6833): prefix is the text before it,
-                    // and div is the text after the following character.
+                    // and div is the text after the following character. A line without it is
+                    // passed over.
                     int idx = line.IndexOf(Strings.GetString(6833));
+                    if (idx < 0)
+                        continue;
                     string prefix = line.Substring(0, idx);
                     string div = line.Substring(idx + 1, line.Length - idx - 1);
                     // The line is rebuilt with Strings.GetString(19470) as the joiner, so it can
