@@ -123,7 +123,7 @@ namespace FreeFLACToMP3Converter4dots
 
         DataTable filesTable = new DataTable("FormatSettings");
 
-        public DataTable dtprofile = new DataTable(Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(10147));
+        public DataTable dtprofile = new DataTable(Strings.GetString(10147));
 
         List<FormatSetting> formatSettings = new List<FormatSetting>();
 
@@ -199,11 +199,11 @@ namespace FreeFLACToMP3Converter4dots
             mainProcess.StartInfo.UseShellExecute = false;
             mainProcess.StartInfo.RedirectStandardInput = true;
 
-            ffmpegBaseArgs = Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(17893);
+            ffmpegBaseArgs = Strings.GetString(17893);
 
-            ffmpegBaseArgs += Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(17962);
+            ffmpegBaseArgs += Strings.GetString(17962);
 
-            ffmpegBaseArgs += Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(18025);
+            ffmpegBaseArgs += Strings.GetString(18025);
 
             // Reading Handle forces the window handle to be created here in the constructor,
             // before the form is shown.
@@ -221,7 +221,7 @@ namespace FreeFLACToMP3Converter4dots
             Col = filesTable.Columns.Add("Duration", typeof(Int32));
             Col = filesTable.Columns.Add("DurationStr");
             Col = filesTable.Columns.Add("ProcessID", typeof(Int32));
-            Col = filesTable.Columns.Add(Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(18121), typeof(Int32));
+            Col = filesTable.Columns.Add(Strings.GetString(18121), typeof(Int32));
             Col = filesTable.Columns.Add("OutputFile");
             Col = filesTable.Columns.Add("LogMessages");
             Col = filesTable.Columns.Add("Icon", typeof(System.Drawing.Image));
@@ -335,7 +335,7 @@ namespace FreeFLACToMP3Converter4dots
 
             r["File"] = "Play";
 
-            r["Selected"] = Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(3246);
+            r["Selected"] = Strings.GetString(3246);
 
             cTable1.Rows.Add(r);
 
@@ -345,7 +345,7 @@ namespace FreeFLACToMP3Converter4dots
 
             r["File"] = "Stop";
 
-            r["Selected"] = Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(3246);
+            r["Selected"] = Strings.GetString(3246);
 
             cTable1.Rows.Add(r);
 
@@ -373,7 +373,7 @@ namespace FreeFLACToMP3Converter4dots
 
         private void OnSourceChanged(object sender, EventArgs e)
         {
-            string path = Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(6073);
+            string path = Strings.GetString(6073);
 
             currentFilePath = path;
 
@@ -403,14 +403,14 @@ namespace FreeFLACToMP3Converter4dots
             try
             {
                 // The file path is appended to the arguments as it stands.
-                mainProcess.StartInfo.Arguments = ffmpegBaseArgs + Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(2968) + currentFilePath;
+                mainProcess.StartInfo.Arguments = ffmpegBaseArgs + Strings.GetString(2968) + currentFilePath;
 
                 mainProcess.Start();
 
                 // The seek command is sent only after Start, since standard input exists only
                 // while the process is running. This restarts playback from positionSlider.Value
                 // rather than from the beginning.
-                SendCommand(Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(6148) + positionSlider.Value);
+                SendCommand(Strings.GetString(6148) + positionSlider.Value);
             }
             catch (Exception err)
             {
@@ -466,7 +466,7 @@ namespace FreeFLACToMP3Converter4dots
         /// </summary>
         void RestartOnFailure(object sender, EventArgs e)
         {
-            if (!SendCommand(Strings.c8e7ae8ea9fb0216ac2c25b91187cb7f4(6192)))
+            if (!SendCommand(Strings.GetString(6192)))
             {
                 StartEncodingCurrentFile();
             }

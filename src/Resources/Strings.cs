@@ -22,8 +22,6 @@ namespace Resources
 
 		internal static string Get(int index) { return GetString(index); }
 
-		internal static string c8e7ae8ea9fb0216ac2c25b91187cb7f4(int index) { return GetString(index); }
-
 		internal static string GetString(int index)
 		{
 			int length = 0;
