@@ -80,7 +80,7 @@ namespace Tests
                 Assert.Equal(0, slider.Value);
                 Assert.False(forward.Enabled);
                 Assert.False(back.Enabled);
-                Assert.Equal(ChannelMode.Stereo, Ui.Field<ChannelMode>(form, "outputFormat"));
+                Assert.Equal(ChannelMode.Stereo, Ui.Field<ChannelMode>(form, "playbackState"));
             }
         }
 

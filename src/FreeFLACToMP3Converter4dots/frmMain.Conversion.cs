@@ -34,24 +34,24 @@ namespace FreeFLACToMP3Converter4dots
 
         private void ToggleConversion(object sender, EventArgs e)
         {
-            if (this.isPlaying)
+            if (this.isRunning)
             {
-                // Pausing only happens while the encoder is still alive. isBusy2 stays true so the
+                // Pausing only happens while the encoder is still alive. wasPaused stays true so the
                 // next click resumes the suspended process instead of starting a new run.
                 if (!this.converterProcess.HasExited)
                 {
                     ProcessSuspender.SuspendProcess(this.converterProcess.Id);
-                    this.isBusy2 = true;
-                    this.isPlaying = false;
+                    this.wasPaused = true;
+                    this.isRunning = false;
                     this.refreshTimer.Enabled = false;
                     this.toolStopButton.Image = ImageResources.flash1;
                     this.toolStopButton.Text = Localizer.Translate(UiStrings.Convert);
                 }
             }
-            else if (this.isBusy2)
+            else if (this.wasPaused)
             {
-                this.isPlaying = true;
-                this.isBusy2 = true;
+                this.isRunning = true;
+                this.wasPaused = true;
                 this.refreshTimer.Enabled = true;
                 ProcessSuspender.ResumeProcess(this.converterProcess.Id);
                 this.toolStopButton.Image = ImageResources.media_pause;
@@ -63,7 +63,7 @@ namespace FreeFLACToMP3Converter4dots
                 {
                     // Clears the results of any previous run so the errors and progress reflect
                     // this run only.
-                    this.isConverting = false;
+                    this.isCancelled = false;
                     this.errorLog = "";
                     this.FirstOutputFile = "";
                     this.CompletedSecs = 0;
@@ -114,7 +114,7 @@ namespace FreeFLACToMP3Converter4dots
                                 this.ResetProbeProcess();
                                 // Every argument string starts with the --tt option set to the row
                                 // name, so the tag options later add a second --tt.
-                                this.sourceFilePath = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["FileName"]) + "\" ";
+                                this.encoderArguments = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["FileName"]) + "\" ";
                                 bool flag = false;
                                 // Only rows whose Selected text equals "True" are converted.
                                 // Other rows are skipped silently but still count toward
@@ -127,52 +127,52 @@ namespace FreeFLACToMP3Converter4dots
                                     string str = this.decoder.Text.Substring(0, length);
                                     if (str == Strings.Get(3246))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12255);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12255);
                                     }
                                     else if (str == Strings.Get(3253))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12296);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12296);
                                     }
                                     else if (str == Strings.Get(3283))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath ?? "";
+                                        this.encoderArguments = this.encoderArguments ?? "";
                                     }
                                     else if (str == Strings.Get(3276))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12325);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12325);
                                     }
                                     else if (str == Strings.Get(3290))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12364);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12364);
                                     }
                                     else if (str == Strings.Get(3262))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12391);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12391);
                                     }
                                     else if (str == Strings.Get(12482))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12391);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12391);
                                     }
                                     else if (str == Strings.Get(3306))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12489);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12489);
                                     }
                                     else if (str == Strings.Get(3297))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12516);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12516);
                                     }
                                     else if (str == Strings.Get(3269))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12551);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12551);
                                     }
                                     else if (str == Strings.Get(12582))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12589);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12589);
                                         flag = true;
                                     }
                                     else if (str == Strings.Get(12642))
                                     {
-                                        this.sourceFilePath = this.sourceFilePath + Strings.Get(12651);
+                                        this.encoderArguments = this.encoderArguments + Strings.Get(12651);
                                     }
                                     // When flag is set, the channel, sample rate, bitrate, VBR and
                                     // tag options are all left out. Only the volume option and the
@@ -181,33 +181,33 @@ namespace FreeFLACToMP3Converter4dots
                                     {
                                         if (AppEnvironment.FormatSettings.AudioChannels == "Stereo")
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + "-mf ";
+                                            this.encoderArguments = this.encoderArguments + "-mf ";
                                         }
                                         else
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + "-mm ";
+                                            this.encoderArguments = this.encoderArguments + "-mm ";
                                         }
                                         // "44100Hz" becomes "44100" because the encoder expects a
                                         // bare number.
-                                        this.sourceFilePath = this.sourceFilePath + "-s " + AppEnvironment.FormatSettings.SamplingRate.Replace("Hz", "");
-                                        this.sourceFilePath = this.sourceFilePath + " -b " + AppEnvironment.FormatSettings.BitRate + " ";
+                                        this.encoderArguments = this.encoderArguments + "-s " + AppEnvironment.FormatSettings.SamplingRate.Replace("Hz", "");
+                                        this.encoderArguments = this.encoderArguments + " -b " + AppEnvironment.FormatSettings.BitRate + " ";
                                         if (AppEnvironment.FormatSettings.EncodeMode == "VBR")
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + "-V " + AppEnvironment.FormatSettings.VBRQuality + " ";
+                                            this.encoderArguments = this.encoderArguments + "-V " + AppEnvironment.FormatSettings.VBRQuality + " ";
                                         }
                                         if (!AppEnvironment.FormatSettings.KeepTheSameMetadata)
                                         {
-                                            this.sourceFilePath = this.sourceFilePath + "--tt \"" + EscapeArgument(AppEnvironment.FormatSettings.Title) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tl \"" + EscapeArgument(AppEnvironment.FormatSettings.Timestamp) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ta \"" + EscapeArgument(AppEnvironment.FormatSettings.Author) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tb \"" + EscapeArgument(AppEnvironment.FormatSettings.Copyright) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tc \"" + EscapeArgument(AppEnvironment.FormatSettings.Comment) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tn \"" + EscapeArgument(AppEnvironment.FormatSettings.Album) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tr \"" + EscapeArgument(AppEnvironment.FormatSettings.Track) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ty \"" + EscapeArgument(AppEnvironment.FormatSettings.Date) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tp \"" + EscapeArgument(AppEnvironment.FormatSettings.Artist) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--tg \"" + EscapeArgument(AppEnvironment.FormatSettings.Genre) + "\" ";
-                                            this.sourceFilePath = this.sourceFilePath + "--ID3" + (AppEnvironment.FormatSettings.ID3v2 ? "v2 " : "v1 ");
+                                            this.encoderArguments = this.encoderArguments + "--tt \"" + EscapeArgument(AppEnvironment.FormatSettings.Title) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tl \"" + EscapeArgument(AppEnvironment.FormatSettings.Timestamp) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--ta \"" + EscapeArgument(AppEnvironment.FormatSettings.Author) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tb \"" + EscapeArgument(AppEnvironment.FormatSettings.Copyright) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tc \"" + EscapeArgument(AppEnvironment.FormatSettings.Comment) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tn \"" + EscapeArgument(AppEnvironment.FormatSettings.Album) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tr \"" + EscapeArgument(AppEnvironment.FormatSettings.Track) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--ty \"" + EscapeArgument(AppEnvironment.FormatSettings.Date) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tp \"" + EscapeArgument(AppEnvironment.FormatSettings.Artist) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--tg \"" + EscapeArgument(AppEnvironment.FormatSettings.Genre) + "\" ";
+                                            this.encoderArguments = this.encoderArguments + "--ID3" + (AppEnvironment.FormatSettings.ID3v2 ? "v2 " : "v1 ");
                                         }
                                     }
                                     int num4 = int.Parse(AppEnvironment.FormatSettings.VolumeControl.Replace("%", ""));
@@ -217,10 +217,10 @@ namespace FreeFLACToMP3Converter4dots
                                     // truncates, so 33% gives 84. int.Parse throws if the setting
                                     // is not a whole number, and the finally block still runs.
                                     num4 = (int) (((decimal) (num4 * 0x100)) / num3);
-                                    this.sourceFilePath = this.sourceFilePath + "-v " + num4.ToString();
+                                    this.encoderArguments = this.encoderArguments + "-v " + num4.ToString();
                                     // Kept before OutputFile is read below.
                                     this.RefreshOutputPaths();
-                                    this.sourceFilePath = this.sourceFilePath + " \"" + this.filesTable.Rows[num2]["OutputFile"].ToString() + "\" ";
+                                    this.encoderArguments = this.encoderArguments + " \"" + this.filesTable.Rows[num2]["OutputFile"].ToString() + "\" ";
                                     // Only the first converted file is recorded, because
                                     // FirstOutputFile is cleared at the start of each run.
                                     if (this.FirstOutputFile == string.Empty)
@@ -242,9 +242,9 @@ namespace FreeFLACToMP3Converter4dots
                                             continue;
                                         }
                                     }
-                                    this.isPlaying = true;
+                                    this.isRunning = true;
                                     this.ToolbarButton.Visible = true;
-                                    this.converterProcess.StartInfo.Arguments = this.sourceFilePath;
+                                    this.converterProcess.StartInfo.Arguments = this.encoderArguments;
                                     this.currentFileIndex = num2;
                                     this.refreshTimer.Enabled = true;
                                     this.elapsedLabel.Visible = true;
@@ -261,11 +261,11 @@ namespace FreeFLACToMP3Converter4dots
                                     {
                                         Application.DoEvents();
                                     }
-                                    // isConverting is not set anywhere in this method after it is
+                                    // isCancelled is not set anywhere in this method after it is
                                     // cleared at the start, so a true value here comes from
                                     // elsewhere and ends the whole queue. The finally block then
                                     // skips the end-of-run message and the when-finished action.
-                                    if (this.isConverting)
+                                    if (this.isCancelled)
                                     {
                                         return;
                                     }
@@ -278,21 +278,21 @@ namespace FreeFLACToMP3Converter4dots
                 {
                     this.refreshTimer.Enabled = false;
                     this.completedCount = 0;
-                    // isPlaying is false only when no file was started, so the collected errors
+                    // isRunning is false only when no file was started, so the collected errors
                     // are shown as a plain message. Otherwise the end-of-run summary applies.
-                    if (!this.isPlaying && (this.errorLog != string.Empty))
+                    if (!this.isRunning && (this.errorLog != string.Empty))
                     {
                         AppEnvironment.ShowMessage(this.errorLog);
                     }
                     else
                     {
-                        this.isPlaying = false;
+                        this.isRunning = false;
                         this.ToolbarButton.Visible = false;
                         // This reduces to: the box is unchecked, or the when-finished choice is
                         // index 7 or 8. In those cases the finish or error dialog is shown.
                         if (!(this.CheckAllBox.Checked && (!this.CheckAllBox.Checked || ((this.formatComboBox.SelectedIndex != 8) && (this.formatComboBox.SelectedIndex != 7)))))
                         {
-                            if (!this.isConverting)
+                            if (!this.isCancelled)
                             {
                                 if (this.errorLog != string.Empty)
                                 {
@@ -305,7 +305,7 @@ namespace FreeFLACToMP3Converter4dots
                                 }
                             }
                         }
-                        if (this.CheckAllBox.Checked && !this.isConverting)
+                        if (this.CheckAllBox.Checked && !this.isCancelled)
                         {
                             this.PerformWhenFinished();
                         }

@@ -259,7 +259,7 @@ public partial class frmMain : CustomForm
 
     private void OnPlaybackTick(object sender, System.EventArgs e)
     {
-        if (outputFormat == ChannelMode.Unset)
+        if (playbackState == ChannelMode.Unset)
         {
             // The bar advances one unit per tick and stops at Maximum, so one unit stands for one
             // second in the label below.
@@ -286,7 +286,7 @@ public partial class frmMain : CustomForm
             newValue = positionSlider2.Maximum;
         }
         string tracks = "";
-        if (outputFormat == ChannelMode.Mono)
+        if (playbackState == ChannelMode.Mono)
         {
             tracks = " tracks=1";
         }
@@ -304,7 +304,7 @@ public partial class frmMain : CustomForm
             newValue = 0;
         }
         string tracks = "";
-        if (outputFormat == ChannelMode.Mono)
+        if (playbackState == ChannelMode.Mono)
         {
             tracks = " tracks=1";
         }
@@ -316,10 +316,10 @@ public partial class frmMain : CustomForm
     {
         // Commands are sent only while the user drags the slider, so programmatic Value changes
         // from the timer do not re-issue a seek.
-        if (isSeeking && outputFormat != ChannelMode.Stereo)
+        if (isSeeking && playbackState != ChannelMode.Stereo)
         {
             string tracks = "";
-            if (outputFormat == ChannelMode.Mono)
+            if (playbackState == ChannelMode.Mono)
             {
                 tracks = " tracks=1";
             }
@@ -355,7 +355,7 @@ public partial class frmMain : CustomForm
         playButton.Image = ImageResources.PlayIcon;
         // Stereo is the state the tick handler ignores, so the seek bar stops advancing after
         // this.
-        outputFormat = ChannelMode.Stereo;
+        playbackState = ChannelMode.Stereo;
         rewindButton.Enabled = false;
         forwardButton.Enabled = false;
     }
@@ -478,9 +478,9 @@ public partial class frmMain : CustomForm
 
     private void OnCancelClick(object sender, System.EventArgs e)
     {
-        isConverting = true;
-        isPlaying = false;
-        isBusy2 = false;
+        isCancelled = true;
+        isRunning = false;
+        wasPaused = false;
         ToolbarButton.Enabled = false;
         toolStopButton.Image = ImageResources.flash1;
         toolStopButton.Text = Localizer.Translate("Stop");

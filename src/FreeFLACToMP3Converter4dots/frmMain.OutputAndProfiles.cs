@@ -301,22 +301,21 @@ namespace FreeFLACToMP3Converter4dots
             }
             else
             {
-                // outputFormat serves as the playback state here. Stereo starts the current row.
-                // From Unset the button shows the play icon and the state moves to Mono. From Mono
-                // it shows pause and the state goes back to Unset.
-                if (outputFormat == ChannelMode.Unset)
+                // Stereo starts the current row. From Unset the button shows the play icon and the
+                // state moves to Mono. From Mono it shows pause and the state goes back to Unset.
+                if (playbackState == ChannelMode.Unset)
                 {
                     playButton.Image = ImageResources.PlayIcon;
                     bool res = SendCommand(Strings.Get(6192));
-                    outputFormat = ChannelMode.Mono;
+                    playbackState = ChannelMode.Mono;
                 }
-                else if (outputFormat == ChannelMode.Mono)
+                else if (playbackState == ChannelMode.Mono)
                 {
                     playButton.Image = ImageResources.pause;
                     bool res = SendCommand(Strings.Get(6192));
-                    outputFormat = ChannelMode.Unset;
+                    playbackState = ChannelMode.Unset;
                 }
-                else if (outputFormat == ChannelMode.Stereo)
+                else if (playbackState == ChannelMode.Stereo)
                 {
                     filename = dgFiles.CurrentRow.Cells["source"].Value.ToString();
                     // The path is wrapped in double quotes (char 34) so that a path with spaces
@@ -327,7 +326,7 @@ namespace FreeFLACToMP3Converter4dots
                     // The slider range is counted in seconds, taken from the row's duration_sec
                     // value, and the position is reset to the start.
                     positionSlider2.Maximum = (int)dgFiles.CurrentRow.Cells["duration_sec"].Value;
-                    outputFormat = ChannelMode.Unset;
+                    playbackState = ChannelMode.Unset;
                     stopButton.Enabled = true;
                     rewindButton.Enabled = true;
                     forwardButton.Enabled = true;

@@ -179,7 +179,7 @@ namespace FreeFLACToMP3Converter4dots
             positionSlider2.Value = 0;
             // The slider range is the row's length value, so slider positions match that unit.
             positionSlider2.Maximum = (int)dgFiles.CurrentRow.Cells[Strings.Get(13629)].Value;
-            outputFormat = ChannelMode.Unset;
+            playbackState = ChannelMode.Unset;
             stopButton.Enabled = true;
             rewindButton.Enabled = true;
             forwardButton.Enabled = true;

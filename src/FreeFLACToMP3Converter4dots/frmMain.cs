@@ -133,11 +133,11 @@ namespace FreeFLACToMP3Converter4dots
 
 
 
-        bool isConverting = false;
+        bool isCancelled = false;
 
-        bool isPlaying = false;
+        bool isRunning = false;
 
-        bool isBusy2 = false;
+        bool wasPaused = false;
 
         public int CompletedSecs = 0;
 
@@ -149,7 +149,7 @@ namespace FreeFLACToMP3Converter4dots
 
         public List<Process> lstProcessConvert = new List<Process>();
 
-        ChannelMode outputFormat = ChannelMode.Stereo;
+        ChannelMode playbackState = ChannelMode.Stereo;
 
         EncodeStep priority = EncodeStep.Tagging;
 
@@ -157,7 +157,7 @@ namespace FreeFLACToMP3Converter4dots
 
         string ffmpegBaseArgs = "";
 
-        string sourceFilePath = "";
+        string encoderArguments = "";
 
         string currentFilePath = null;
 
