@@ -66,7 +66,7 @@ namespace Tests
                 // alone, where Windows' deletes it from the table under it too.)
                 Assert.Equal(new[] { rows[0], rows[2] }, form.dgFiles.Rows.Cast<DataGridViewRow>().ToArray());
 
-                Ui.Field<ToolStripButton>(form, "toolStripButtonStart").PerformClick();
+                Ui.Field<ToolStripButton>(form, "clearListToolButton").PerformClick();
 
                 Assert.Equal(0, files.Rows.Count);
                 Assert.Equal(0, form.dgFiles.Rows.Count);
@@ -124,7 +124,7 @@ namespace Tests
             {
                 Ui.NameColumns(form);
                 ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(form, "columnMenu");
-                Ui.Field<Button>(form, "cancelButton").PerformClick();
+                Ui.Field<Button>(form, "columnsButton").PerformClick();
                 Assert.Equal(form.dgFiles.Columns.Count, menu.Items.Count);
 
                 Click(menu, 2);
@@ -133,18 +133,18 @@ namespace Tests
                 // Each click reopens the menu, as a user does, so the items show the columns' state.
                 for (int i = 0; i < form.dgFiles.Columns.Count - 1; i++)
                 {
-                    Ui.Field<Button>(form, "cancelButton").PerformClick();
+                    Ui.Field<Button>(form, "columnsButton").PerformClick();
                     if (((ToolStripMenuItem)menu.Items[i]).Checked)
                         Click(menu, i);
                 }
                 int last = form.dgFiles.Columns.Count - 1;
                 Assert.Equal(new[] { last }, form.dgFiles.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).ToArray());
 
-                Ui.Field<Button>(form, "cancelButton").PerformClick();
+                Ui.Field<Button>(form, "columnsButton").PerformClick();
                 Click(menu, last);
                 Assert.True(form.dgFiles.Columns[last].Visible);
 
-                Ui.Field<Button>(form, "cancelButton").PerformClick();
+                Ui.Field<Button>(form, "columnsButton").PerformClick();
                 Click(menu, 2);
                 Assert.True(form.dgFiles.Columns[2].Visible);
                 menu.Close();
@@ -176,7 +176,7 @@ namespace Tests
             {
                 NotifyIcon trayIcon = Ui.Field<NotifyIcon>(form, "trayIcon");
 
-                Ui.Field<ToolStripMenuItem>(form, "languageMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(form, "minimizeToTrayMenuItem").PerformClick();
 
                 Assert.False(form.Visible);
                 Assert.True(trayIcon.Visible);

@@ -44,8 +44,8 @@ namespace FreeFLACToMP3Converter4dots
                     this.wasPaused = true;
                     this.isRunning = false;
                     this.refreshTimer.Enabled = false;
-                    this.toolStopButton.Image = ImageResources.flash1;
-                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Convert);
+                    this.convertToolButton.Image = ImageResources.flash1;
+                    this.convertToolButton.Text = Localizer.Translate(UiStrings.Convert);
                 }
             }
             else if (this.wasPaused)
@@ -54,8 +54,8 @@ namespace FreeFLACToMP3Converter4dots
                 this.wasPaused = true;
                 this.refreshTimer.Enabled = true;
                 ProcessSuspender.ResumeProcess(this.converterProcess.Id);
-                this.toolStopButton.Image = ImageResources.media_pause;
-                this.toolStopButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
+                this.convertToolButton.Image = ImageResources.media_pause;
+                this.convertToolButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
             }
             else
             {
@@ -121,10 +121,10 @@ namespace FreeFLACToMP3Converter4dots
                                 // TotalSecs, so the progress bar may not reach its maximum.
                                 if (this.filesTable.Rows[num2]["Selected"].ToString() == string.Format(CultureInfo.InvariantCulture, "{0}", new object[] { bool.TrueString }))
                                 {
-                                    // IndexOf returns -1 when the decoder text has no "--", and
+                                    // IndexOf returns -1 when the format text has no "--", and
                                     // Substring then throws. The text must contain the separator.
-                                    int length = this.decoder.Text.IndexOf("--");
-                                    string str = this.decoder.Text.Substring(0, length);
+                                    int length = this.outputFormatComboBox.Text.IndexOf("--");
+                                    string str = this.outputFormatComboBox.Text.Substring(0, length);
                                     if (str == Strings.Get(3246))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12255);
@@ -243,16 +243,16 @@ namespace FreeFLACToMP3Converter4dots
                                         }
                                     }
                                     this.isRunning = true;
-                                    this.ToolbarButton.Visible = true;
+                                    this.stopToolButton.Visible = true;
                                     this.converterProcess.StartInfo.Arguments = this.encoderArguments;
                                     this.currentFileIndex = num2;
                                     this.refreshTimer.Enabled = true;
                                     this.elapsedLabel.Visible = true;
                                     this.statusMessageLabel.Visible = true;
                                     this.conversionWorker.RunWorkerAsync();
-                                    this.toolStopButton.Image = ImageResources.media_pause;
-                                    this.ToolbarButton.Enabled = true;
-                                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
+                                    this.convertToolButton.Image = ImageResources.media_pause;
+                                    this.stopToolButton.Enabled = true;
+                                    this.convertToolButton.Text = Localizer.Translate(UiStrings.Pause_Conversion);
                                     // Waits for the worker without freezing the UI. DoEvents lets
                                     // the button clicks for pause, resume and stop re-enter this
                                     // handler while it waits, and it also keeps the files running
@@ -287,10 +287,10 @@ namespace FreeFLACToMP3Converter4dots
                     else
                     {
                         this.isRunning = false;
-                        this.ToolbarButton.Visible = false;
+                        this.stopToolButton.Visible = false;
                         // This reduces to: the box is unchecked, or the when-finished choice is
                         // index 7 or 8. In those cases the finish or error dialog is shown.
-                        if (!(this.CheckAllBox.Checked && (!this.CheckAllBox.Checked || ((this.formatComboBox.SelectedIndex != 8) && (this.formatComboBox.SelectedIndex != 7)))))
+                        if (!(this.whenFinishedCheckBox.Checked && (!this.whenFinishedCheckBox.Checked || ((this.whenFinishedComboBox.SelectedIndex != 8) && (this.whenFinishedComboBox.SelectedIndex != 7)))))
                         {
                             if (!this.isCancelled)
                             {
@@ -305,14 +305,14 @@ namespace FreeFLACToMP3Converter4dots
                                 }
                             }
                         }
-                        if (this.CheckAllBox.Checked && !this.isCancelled)
+                        if (this.whenFinishedCheckBox.Checked && !this.isCancelled)
                         {
                             this.PerformWhenFinished();
                         }
                     }
-                    this.toolStopButton.Image = ImageResources.flash1;
-                    this.ToolbarButton.Enabled = false;
-                    this.toolStopButton.Text = Localizer.Translate(UiStrings.Convert);
+                    this.convertToolButton.Image = ImageResources.flash1;
+                    this.stopToolButton.Enabled = false;
+                    this.convertToolButton.Text = Localizer.Translate(UiStrings.Convert);
                 }
             }
         }
@@ -339,14 +339,14 @@ namespace FreeFLACToMP3Converter4dots
             }
             Settings.Default.Maximized = base.WindowState == FormWindowState.Maximized;
             Settings.Default.OutputFolder = this.cmbOutputDir.SelectedIndex;
-            if (!this.CheckAllBox.Checked)
+            if (!this.whenFinishedCheckBox.Checked)
             {
                 // -1 marks that no when-finished action is active.
                 Settings.Default.WhenFinished = -1;
             }
             else
             {
-                Settings.Default.WhenFinished = this.formatComboBox.SelectedIndex;
+                Settings.Default.WhenFinished = this.whenFinishedComboBox.SelectedIndex;
             }
             // Index 3 is used when no priority item is checked. Only the first checked item
             // counts.

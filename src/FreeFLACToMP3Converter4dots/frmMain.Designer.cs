@@ -28,14 +28,14 @@ namespace FreeFLACToMP3Converter4dots
             updateTimer = new Timer(components);
             cpuCounter = new System.Diagnostics.PerformanceCounter();
             toolTip = new ToolTip(components);
-            addFolderButton = new Button();
-            removeAllButton = new Button();
-            cancelButton = new Button();
+            newProfileButton = new Button();
+            saveProfileButton = new Button();
+            columnsButton = new Button();
             listContextMenu = new ContextMenuStrip(components);
-            moveUpMenuItem = new ToolStripMenuItem();
-            clearListMenuItem = new ToolStripMenuItem();
-            moveDownMenuItem = new ToolStripMenuItem();
-            selectAllMenuItem = new ToolStripMenuItem();
+            openSelectedFolderMenuItem = new ToolStripMenuItem();
+            showInExplorerMenuItem = new ToolStripMenuItem();
+            restartPreviewMenuItem = new ToolStripMenuItem();
+            startSelectedFileMenuItem = new ToolStripMenuItem();
             conversionWorker = new BackgroundWorker();
             refreshTimer = new Timer(components);
             statusStrip = new StatusStrip();
@@ -43,28 +43,28 @@ namespace FreeFLACToMP3Converter4dots
             elapsedLabel = new ToolStripStatusLabel();
             progressBar = new ToolStripProgressBar();
             mediaPanel = new Panel();
-            positionSlider = new MediaSlider.MediaSlider();
-            playButton2 = new GlowButton.GlowButton();
+            volumeSlider = new MediaSlider.MediaSlider();
+            muteButton = new GlowButton.GlowButton();
             stopButton = new GlowButton.GlowButton();
             playButton = new GlowButton.GlowButton();
             rewindButton = new GlowButton.GlowButton();
             forwardButton = new GlowButton.GlowButton();
             positionSlider2 = new MediaSlider.MediaSlider();
             timeLabel = new Label();
-            converter = new AudioConverter();
+            profileGroupBox = new AudioConverter();
             propertyGrid = new PropertyGrid();
-            convertButton = new Button();
+            editProfileButton = new Button();
             profileComboBox = new ComboBox();
             outputDirLabel = new Label();
-            decoder = new BitrateComboBox();
+            outputFormatComboBox = new BitrateComboBox();
             dropHintLabel = new Label();
             cpuLabel = new Label();
-            clearButton = new Button();
-            formatComboBox = new ComboBox();
+            openFolderButton = new Button();
+            whenFinishedComboBox = new ComboBox();
             cmbOutputDir = new ComboBox();
             browseButton = new Button();
             statusLabel = new Label();
-            CheckAllBox = new CheckBox();
+            whenFinishedCheckBox = new CheckBox();
             dgFiles = new DataGridView();
             enabledColumn = new DataGridViewCheckBoxColumn();
             fileNameColumn = new DataGridViewTextBoxColumn();
@@ -84,29 +84,29 @@ namespace FreeFLACToMP3Converter4dots
             mainToolStrip = new ToolStrip();
             toolStripButtonAdd = new ToolStripButton();
             toolStripButtonRemove = new ToolStripButton();
-            previewButton = new ToolStripButton();
-            toolStripButtonStart = new ToolStripButton();
+            addFolderToolButton = new ToolStripButton();
+            clearListToolButton = new ToolStripButton();
             toolStripSeparator = new ToolStripSeparator();
-            toolStopButton = new ToolStripButton();
-            ToolbarButton = new ToolStripButton();
+            convertToolButton = new ToolStripButton();
+            stopToolButton = new ToolStripButton();
             menuStrip = new MenuStrip();
             fileMenuItem = new ToolStripMenuItem();
-            languageMenuItem = new ToolStripMenuItem();
+            minimizeToTrayMenuItem = new ToolStripMenuItem();
             priorityMenu = new ToolStripMenuItem();
-            playMenuItem = new ToolStripMenuItem();
+            realTimeMenuItem = new ToolStripMenuItem();
             highMenuItem = new ToolStripMenuItem();
             aboveNormalMenuItem = new ToolStripMenuItem();
-            deleteMenuItem = new ToolStripMenuItem();
+            normalMenuItem = new ToolStripMenuItem();
             belowNormalMenuItem = new ToolStripMenuItem();
             idleMenuItem = new ToolStripMenuItem();
-            convertMenuItem = new ToolStripMenuItem();
+            exitMenuItem = new ToolStripMenuItem();
             helpMenu = new ToolStripMenuItem();
             languageMenu = new ToolStripMenuItem();
-            exitMenuItem = new ToolStripMenuItem();
-            optionsMenuItem = new ToolStripMenuItem();
-            trayMenuItem = new ToolStripMenuItem();
-            copyMenuItem = new ToolStripMenuItem();
-            removeMenuItem = new ToolStripMenuItem();
+            infoMenu = new ToolStripMenuItem();
+            helpPageMenuItem = new ToolStripMenuItem();
+            websiteMenuItem = new ToolStripMenuItem();
+            socialMenuItem = new ToolStripMenuItem();
+            checkUpdateMenuItem = new ToolStripMenuItem();
             aboutMenuItem = new ToolStripMenuItem();
             sortMenuItem = new ToolStripMenuItem();
             selectColumn = new DataGridViewCheckBoxColumn();
@@ -127,7 +127,7 @@ namespace FreeFLACToMP3Converter4dots
             listContextMenu.SuspendLayout();
             statusStrip.SuspendLayout();
             mediaPanel.SuspendLayout();
-            converter.SuspendLayout();
+            profileGroupBox.SuspendLayout();
             ((ISupportInitialize)dgFiles).BeginInit();
             mainToolStrip.SuspendLayout();
             menuStrip.SuspendLayout();
@@ -166,71 +166,71 @@ namespace FreeFLACToMP3Converter4dots
             cpuCounter.CounterName = Strings.Get(14642);
             cpuCounter.InstanceName = Strings.Get(14675);
             // 
-            // addFolderButton
+            // newProfileButton
             // 
-            resources.ApplyResources(addFolderButton, Strings.Get(14688));
-            addFolderButton.Image = ImageResources.document_plain_new;
-            addFolderButton.Name = Strings.Get(14688);
-            toolTip.SetToolTip(addFolderButton, resources.GetString(Strings.Get(14715)));
-            addFolderButton.UseVisualStyleBackColor = true;
-            addFolderButton.Click += new EventHandler(NewProfileButton_Click);
+            resources.ApplyResources(newProfileButton, Strings.Get(14688));
+            newProfileButton.Image = ImageResources.document_plain_new;
+            newProfileButton.Name = Strings.Get(14688);
+            toolTip.SetToolTip(newProfileButton, resources.GetString(Strings.Get(14715)));
+            newProfileButton.UseVisualStyleBackColor = true;
+            newProfileButton.Click += new EventHandler(NewProfileButton_Click);
             // 
-            // removeAllButton
+            // saveProfileButton
             // 
-            resources.ApplyResources(removeAllButton, Strings.Get(14758));
-            removeAllButton.Image = ImageResources.disk_blue;
-            removeAllButton.Name = Strings.Get(14758);
-            toolTip.SetToolTip(removeAllButton, resources.GetString(Strings.Get(14789)));
-            removeAllButton.UseVisualStyleBackColor = true;
-            removeAllButton.Click += new EventHandler(SaveProfileButton_Click);
+            resources.ApplyResources(saveProfileButton, Strings.Get(14758));
+            saveProfileButton.Image = ImageResources.disk_blue;
+            saveProfileButton.Name = Strings.Get(14758);
+            toolTip.SetToolTip(saveProfileButton, resources.GetString(Strings.Get(14789)));
+            saveProfileButton.UseVisualStyleBackColor = true;
+            saveProfileButton.Click += new EventHandler(SaveProfileButton_Click);
             // 
-            // cancelButton
+            // columnsButton
             // 
-            resources.ApplyResources(cancelButton, Strings.Get(14836));
-            cancelButton.Image = ImageResources.preferences;
-            cancelButton.Name = Strings.Get(14836);
-            toolTip.SetToolTip(cancelButton, resources.GetString(Strings.Get(14871)));
-            cancelButton.UseVisualStyleBackColor = true;
-            cancelButton.Click += new EventHandler(ShowColumnMenuAtButton);
+            resources.ApplyResources(columnsButton, Strings.Get(14836));
+            columnsButton.Image = ImageResources.preferences;
+            columnsButton.Name = Strings.Get(14836);
+            toolTip.SetToolTip(columnsButton, resources.GetString(Strings.Get(14871)));
+            columnsButton.UseVisualStyleBackColor = true;
+            columnsButton.Click += new EventHandler(ShowColumnMenuAtButton);
             // 
             // listContextMenu
             // 
             listContextMenu.Items.AddRange(new ToolStripItem[] {
-                moveUpMenuItem,
-                clearListMenuItem,
-                moveDownMenuItem,
-                selectAllMenuItem});
+                openSelectedFolderMenuItem,
+                showInExplorerMenuItem,
+                restartPreviewMenuItem,
+                startSelectedFileMenuItem});
             listContextMenu.Name = Strings.Get(14922);
             resources.ApplyResources(listContextMenu, Strings.Get(14922));
             listContextMenu.Opening += new CancelEventHandler(OnGridContextMenuOpening);
             // 
-            // moveUpMenuItem
+            // openSelectedFolderMenuItem
             // 
-            moveUpMenuItem.Image = ImageResources.folder;
-            moveUpMenuItem.Name = Strings.Get(14939);
-            resources.ApplyResources(moveUpMenuItem, Strings.Get(14939));
-            moveUpMenuItem.Click += new EventHandler(OpenSelectedFolder);
+            openSelectedFolderMenuItem.Image = ImageResources.folder;
+            openSelectedFolderMenuItem.Name = Strings.Get(14939);
+            resources.ApplyResources(openSelectedFolderMenuItem, Strings.Get(14939));
+            openSelectedFolderMenuItem.Click += new EventHandler(OpenSelectedFolder);
             // 
-            // clearListMenuItem
+            // showInExplorerMenuItem
             // 
-            clearListMenuItem.Image = ImageResources.folder;
-            clearListMenuItem.Name = Strings.Get(14996);
-            resources.ApplyResources(clearListMenuItem, Strings.Get(14996));
-            clearListMenuItem.Click += new EventHandler(ShowSelectedInExplorer);
+            showInExplorerMenuItem.Image = ImageResources.folder;
+            showInExplorerMenuItem.Name = Strings.Get(14996);
+            resources.ApplyResources(showInExplorerMenuItem, Strings.Get(14996));
+            showInExplorerMenuItem.Click += new EventHandler(ShowSelectedInExplorer);
             // 
-            // moveDownMenuItem
+            // restartPreviewMenuItem
             // 
-            moveDownMenuItem.Image = ImageResources.media_play;
-            moveDownMenuItem.Name = Strings.Get(15071);
-            resources.ApplyResources(moveDownMenuItem, Strings.Get(15071));
-            moveDownMenuItem.Click += new EventHandler(OnRestartClicked);
+            restartPreviewMenuItem.Image = ImageResources.media_play;
+            restartPreviewMenuItem.Name = Strings.Get(15071);
+            resources.ApplyResources(restartPreviewMenuItem, Strings.Get(15071));
+            restartPreviewMenuItem.Click += new EventHandler(OnRestartClicked);
             // 
-            // selectAllMenuItem
+            // startSelectedFileMenuItem
             // 
-            selectAllMenuItem.Image = ImageResources.media_play_green;
-            selectAllMenuItem.Name = Strings.Get(15132);
-            resources.ApplyResources(selectAllMenuItem, Strings.Get(15132));
-            selectAllMenuItem.Click += new EventHandler(StartSelectedFile);
+            startSelectedFileMenuItem.Image = ImageResources.media_play_green;
+            startSelectedFileMenuItem.Name = Strings.Get(15132);
+            resources.ApplyResources(startSelectedFileMenuItem, Strings.Get(15132));
+            startSelectedFileMenuItem.Click += new EventHandler(StartSelectedFile);
             // 
             // conversionWorker
             // 
@@ -276,8 +276,8 @@ namespace FreeFLACToMP3Converter4dots
             // 
             resources.ApplyResources(mediaPanel, Strings.Get(15309));
             mediaPanel.BackColor = Color.Black;
-            mediaPanel.Controls.Add(positionSlider);
-            mediaPanel.Controls.Add(playButton2);
+            mediaPanel.Controls.Add(volumeSlider);
+            mediaPanel.Controls.Add(muteButton);
             mediaPanel.Controls.Add(stopButton);
             mediaPanel.Controls.Add(playButton);
             mediaPanel.Controls.Add(rewindButton);
@@ -286,71 +286,71 @@ namespace FreeFLACToMP3Converter4dots
             mediaPanel.Controls.Add(timeLabel);
             mediaPanel.Name = Strings.Get(15309);
             // 
-            // positionSlider
+            // volumeSlider
             // 
-            positionSlider.Animated = false;
-            positionSlider.AnimationSize = 0.2f;
-            positionSlider.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
-            resources.ApplyResources(positionSlider, Strings.Get(3914));
-            positionSlider.BackColor = Color.FromArgb(31, 31, 31);
-            positionSlider.BackGroundImage = null;
-            positionSlider.ButtonAccentColor = Color.FromArgb(128, 32, 32, 32);
-            positionSlider.ButtonBorderColor = Color.FromArgb(64, 64, 64);
-            positionSlider.ButtonColor = Color.Black;
-            positionSlider.ButtonCornerRadius = 4u;
-            positionSlider.ButtonSize = new Size(12, 12);
-            positionSlider.ButtonStyle = MediaSlider.MediaSlider.ButtonType.Round;
-            positionSlider.ContextMenuStrip = null;
-            positionSlider.IsForRangeSelect = false;
-            positionSlider.IsForShowMeter = false;
-            positionSlider.IsForShowSegment = false;
-            positionSlider.LargeChange = 2;
-            positionSlider.Maximum = 255;
-            positionSlider.Minimum = 0;
-            positionSlider.Name = Strings.Get(3914);
-            positionSlider.Orientation = Orientation.Horizontal;
-            positionSlider.RangeEndPixels = 1;
-            positionSlider.RangeStartPixels = 0;
-            positionSlider.ShowButtonOnHover = false;
-            positionSlider.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
-            positionSlider.SmallChange = 1;
-            positionSlider.SmoothScrolling = true;
-            positionSlider.TickColor = Color.DarkGray;
-            positionSlider.TickStyle = TickStyle.None;
-            positionSlider.TickType = MediaSlider.MediaSlider.TickMode.Standard;
-            positionSlider.TrackBorderColor = Color.FromArgb(160, 255, 255, 255);
-            positionSlider.TrackDepth = 4;
-            positionSlider.TrackFillColor = Color.Transparent;
-            positionSlider.TrackProgressColor = Color.LightSkyBlue;
-            positionSlider.TrackShadow = true;
-            positionSlider.TrackShadowColor = Color.DarkGray;
-            positionSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
-            positionSlider.Value = 127;
-            positionSlider.ValueChanged += new MediaSlider.MediaSlider.ValueChangedDelegate(SeekToPosition);
+            volumeSlider.Animated = false;
+            volumeSlider.AnimationSize = 0.2f;
+            volumeSlider.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
+            resources.ApplyResources(volumeSlider, Strings.Get(3914));
+            volumeSlider.BackColor = Color.FromArgb(31, 31, 31);
+            volumeSlider.BackGroundImage = null;
+            volumeSlider.ButtonAccentColor = Color.FromArgb(128, 32, 32, 32);
+            volumeSlider.ButtonBorderColor = Color.FromArgb(64, 64, 64);
+            volumeSlider.ButtonColor = Color.Black;
+            volumeSlider.ButtonCornerRadius = 4u;
+            volumeSlider.ButtonSize = new Size(12, 12);
+            volumeSlider.ButtonStyle = MediaSlider.MediaSlider.ButtonType.Round;
+            volumeSlider.ContextMenuStrip = null;
+            volumeSlider.IsForRangeSelect = false;
+            volumeSlider.IsForShowMeter = false;
+            volumeSlider.IsForShowSegment = false;
+            volumeSlider.LargeChange = 2;
+            volumeSlider.Maximum = 255;
+            volumeSlider.Minimum = 0;
+            volumeSlider.Name = Strings.Get(3914);
+            volumeSlider.Orientation = Orientation.Horizontal;
+            volumeSlider.RangeEndPixels = 1;
+            volumeSlider.RangeStartPixels = 0;
+            volumeSlider.ShowButtonOnHover = false;
+            volumeSlider.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
+            volumeSlider.SmallChange = 1;
+            volumeSlider.SmoothScrolling = true;
+            volumeSlider.TickColor = Color.DarkGray;
+            volumeSlider.TickStyle = TickStyle.None;
+            volumeSlider.TickType = MediaSlider.MediaSlider.TickMode.Standard;
+            volumeSlider.TrackBorderColor = Color.FromArgb(160, 255, 255, 255);
+            volumeSlider.TrackDepth = 4;
+            volumeSlider.TrackFillColor = Color.Transparent;
+            volumeSlider.TrackProgressColor = Color.LightSkyBlue;
+            volumeSlider.TrackShadow = true;
+            volumeSlider.TrackShadowColor = Color.DarkGray;
+            volumeSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
+            volumeSlider.Value = 127;
+            volumeSlider.ValueChanged += new MediaSlider.MediaSlider.ValueChangedDelegate(OnVolumeChanged);
             // 
-            // playButton2
+            // muteButton
             // 
-            resources.ApplyResources(playButton2, Strings.Get(3978));
-            playButton2.BackColor = Color.FromArgb(31, 31, 31);
-            playButton2.Checked = false;
-            playButton2.CheckedBorderColor = Color.WhiteSmoke;
-            playButton2.CheckStyle = GlowButton.GlowButton.CheckedStyle.Colored;
-            playButton2.ContextMenuStrip = null;
-            playButton2.FocusedMask = false;
-            playButton2.FocusOnHover = false;
-            playButton2.Image = ImageResources.mute;
-            playButton2.ImageCheckedColor = Color.Firebrick;
-            playButton2.ImageDisabledColor = Color.Transparent;
-            playButton2.ImageFocusedColor = Color.SkyBlue;
-            playButton2.ImageGlowColor = Color.SteelBlue;
-            playButton2.ImageGlowFactor = 2;
-            playButton2.ImageHoverColor = Color.LightSkyBlue;
-            playButton2.ImageMirror = true;
-            playButton2.ImagePressedColor = Color.SteelBlue;
-            playButton2.Name = Strings.Get(3978);
-            playButton2.Tag = Strings.Get(3993);
-            playButton2.Click += new EventHandler(OnNoOpClick);
-            playButton2.MouseClick += new MouseEventHandler(OnMouseTipClick);
+            resources.ApplyResources(muteButton, Strings.Get(3978));
+            muteButton.BackColor = Color.FromArgb(31, 31, 31);
+            muteButton.Checked = false;
+            muteButton.CheckedBorderColor = Color.WhiteSmoke;
+            muteButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.Colored;
+            muteButton.ContextMenuStrip = null;
+            muteButton.FocusedMask = false;
+            muteButton.FocusOnHover = false;
+            muteButton.Image = ImageResources.mute;
+            muteButton.ImageCheckedColor = Color.Firebrick;
+            muteButton.ImageDisabledColor = Color.Transparent;
+            muteButton.ImageFocusedColor = Color.SkyBlue;
+            muteButton.ImageGlowColor = Color.SteelBlue;
+            muteButton.ImageGlowFactor = 2;
+            muteButton.ImageHoverColor = Color.LightSkyBlue;
+            muteButton.ImageMirror = true;
+            muteButton.ImagePressedColor = Color.SteelBlue;
+            muteButton.Name = Strings.Get(3978);
+            muteButton.Tag = Strings.Get(3993);
+            muteButton.Click += new EventHandler(OnNoOpClick);
+            muteButton.MouseClick += new MouseEventHandler(OnMuteClick);
             // 
             // stopButton
             // 
@@ -497,20 +497,20 @@ namespace FreeFLACToMP3Converter4dots
             timeLabel.ForeColor = Color.FromArgb(240, 240, 240);
             timeLabel.Name = Strings.Get(4337);
             // 
-            // converter
+            // profileGroupBox
             // 
-            resources.ApplyResources(converter, Strings.Get(15322));
-            converter.BackColor = Color.FromArgb(224, 224, 224);
-            converter.Controls.Add(addFolderButton);
-            converter.Controls.Add(removeAllButton);
-            converter.Controls.Add(propertyGrid);
-            converter.Controls.Add(convertButton);
-            converter.Controls.Add(profileComboBox);
-            converter.Controls.Add(outputDirLabel);
-            converter.Controls.Add(decoder);
-            converter.Controls.Add(dropHintLabel);
-            converter.Name = Strings.Get(15322);
-            converter.TabStop = false;
+            resources.ApplyResources(profileGroupBox, Strings.Get(15322));
+            profileGroupBox.BackColor = Color.FromArgb(224, 224, 224);
+            profileGroupBox.Controls.Add(newProfileButton);
+            profileGroupBox.Controls.Add(saveProfileButton);
+            profileGroupBox.Controls.Add(propertyGrid);
+            profileGroupBox.Controls.Add(editProfileButton);
+            profileGroupBox.Controls.Add(profileComboBox);
+            profileGroupBox.Controls.Add(outputDirLabel);
+            profileGroupBox.Controls.Add(outputFormatComboBox);
+            profileGroupBox.Controls.Add(dropHintLabel);
+            profileGroupBox.Name = Strings.Get(15322);
+            profileGroupBox.TabStop = false;
             // 
             // propertyGrid
             // 
@@ -523,13 +523,13 @@ namespace FreeFLACToMP3Converter4dots
             propertyGrid.PropertyValueChanged += new PropertyValueChangedEventHandler(propertyGrid_PropertyValueChanged);
             propertyGrid.Validating += new CancelEventHandler(frmMain_Closing);
             // 
-            // convertButton
+            // editProfileButton
             // 
-            resources.ApplyResources(convertButton, Strings.Get(15360));
-            convertButton.Image = ImageResources.preferences;
-            convertButton.Name = Strings.Get(15360);
-            convertButton.UseVisualStyleBackColor = true;
-            convertButton.Click += new EventHandler(EditProfile);
+            resources.ApplyResources(editProfileButton, Strings.Get(15360));
+            editProfileButton.Image = ImageResources.preferences;
+            editProfileButton.Name = Strings.Get(15360);
+            editProfileButton.UseVisualStyleBackColor = true;
+            editProfileButton.Click += new EventHandler(EditProfile);
             // 
             // profileComboBox
             // 
@@ -546,16 +546,16 @@ namespace FreeFLACToMP3Converter4dots
             outputDirLabel.Name = Strings.Get(15410);
             outputDirLabel.Click += new EventHandler(ReservedHandlerFour);
             // 
-            // decoder
+            // outputFormatComboBox
             // 
-            resources.ApplyResources(decoder, Strings.Get(15423));
-            decoder.DrawMode = DrawMode.OwnerDrawFixed;
-            decoder.DropDownBackColor = Color.White;
-            decoder.DropDownBorderColor = Color.Black;
-            decoder.FormattingEnabled = true;
-            decoder.Name = Strings.Get(15423);
-            decoder.SelectedIndexChanged += new EventHandler(OnRefreshOutputPathsClick);
-            decoder.KeyDown += new KeyEventHandler(OnGridKeyDown);
+            resources.ApplyResources(outputFormatComboBox, Strings.Get(15423));
+            outputFormatComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+            outputFormatComboBox.DropDownBackColor = Color.White;
+            outputFormatComboBox.DropDownBorderColor = Color.Black;
+            outputFormatComboBox.FormattingEnabled = true;
+            outputFormatComboBox.Name = Strings.Get(15423);
+            outputFormatComboBox.SelectedIndexChanged += new EventHandler(OnRefreshOutputPathsClick);
+            outputFormatComboBox.KeyDown += new KeyEventHandler(OnGridKeyDown);
             // 
             // dropHintLabel
             // 
@@ -570,20 +570,20 @@ namespace FreeFLACToMP3Converter4dots
             cpuLabel.BackColor = Color.Transparent;
             cpuLabel.Name = Strings.Get(15442);
             // 
-            // clearButton
+            // openFolderButton
             // 
-            resources.ApplyResources(clearButton, Strings.Get(15455));
-            clearButton.Name = Strings.Get(15455);
-            clearButton.UseVisualStyleBackColor = true;
-            clearButton.Click += new EventHandler(OpenContainingFolder);
+            resources.ApplyResources(openFolderButton, Strings.Get(15455));
+            openFolderButton.Name = Strings.Get(15455);
+            openFolderButton.UseVisualStyleBackColor = true;
+            openFolderButton.Click += new EventHandler(OpenContainingFolder);
             // 
-            // formatComboBox
+            // whenFinishedComboBox
             // 
-            resources.ApplyResources(formatComboBox, Strings.Get(15494));
-            formatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            formatComboBox.FormattingEnabled = true;
-            formatComboBox.Name = Strings.Get(15494);
-            formatComboBox.SelectedIndexChanged += new EventHandler(MarkCheckAllBox);
+            resources.ApplyResources(whenFinishedComboBox, Strings.Get(15494));
+            whenFinishedComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            whenFinishedComboBox.FormattingEnabled = true;
+            whenFinishedComboBox.Name = Strings.Get(15494);
+            whenFinishedComboBox.SelectedIndexChanged += new EventHandler(CheckWhenFinishedBox);
             // 
             // cmbOutputDir
             // 
@@ -606,12 +606,12 @@ namespace FreeFLACToMP3Converter4dots
             statusLabel.BackColor = Color.Transparent;
             statusLabel.Name = Strings.Get(3729);
             // 
-            // CheckAllBox
+            // whenFinishedCheckBox
             // 
-            resources.ApplyResources(CheckAllBox, Strings.Get(15585));
-            CheckAllBox.BackColor = Color.Transparent;
-            CheckAllBox.Name = Strings.Get(15585);
-            CheckAllBox.UseVisualStyleBackColor = false;
+            resources.ApplyResources(whenFinishedCheckBox, Strings.Get(15585));
+            whenFinishedCheckBox.BackColor = Color.Transparent;
+            whenFinishedCheckBox.Name = Strings.Get(15585);
+            whenFinishedCheckBox.UseVisualStyleBackColor = false;
             // 
             // dgFiles
             // 
@@ -789,11 +789,11 @@ namespace FreeFLACToMP3Converter4dots
             mainToolStrip.Items.AddRange(new ToolStripItem[] {
                 toolStripButtonAdd,
                 toolStripButtonRemove,
-                previewButton,
-                toolStripButtonStart,
+                addFolderToolButton,
+                clearListToolButton,
                 toolStripSeparator,
-                toolStopButton,
-                ToolbarButton});
+                convertToolButton,
+                stopToolButton});
             mainToolStrip.Name = Strings.Get(15920);
             // 
             // toolStripButtonAdd
@@ -810,38 +810,38 @@ namespace FreeFLACToMP3Converter4dots
             toolStripButtonRemove.Name = Strings.Get(15954);
             toolStripButtonRemove.Click += new EventHandler(OnRemoveSelectedClick);
             // 
-            // previewButton
+            // addFolderToolButton
             // 
-            resources.ApplyResources(previewButton, Strings.Get(15973));
-            previewButton.Image = ImageResources.folder_add1;
-            previewButton.Name = Strings.Get(15973);
-            previewButton.Click += new EventHandler(OnAddFolderClick);
+            resources.ApplyResources(addFolderToolButton, Strings.Get(15973));
+            addFolderToolButton.Image = ImageResources.folder_add1;
+            addFolderToolButton.Name = Strings.Get(15973);
+            addFolderToolButton.Click += new EventHandler(OnAddFolderClick);
             // 
-            // toolStripButtonStart
+            // clearListToolButton
             // 
-            resources.ApplyResources(toolStripButtonStart, Strings.Get(15998));
-            toolStripButtonStart.Image = ImageResources.brush21;
-            toolStripButtonStart.Name = Strings.Get(15998);
-            toolStripButtonStart.Click += new EventHandler(ClearQueue);
+            resources.ApplyResources(clearListToolButton, Strings.Get(15998));
+            clearListToolButton.Image = ImageResources.brush21;
+            clearListToolButton.Name = Strings.Get(15998);
+            clearListToolButton.Click += new EventHandler(ClearQueue);
             // 
             // toolStripSeparator
             // 
             toolStripSeparator.Name = Strings.Get(16015);
             resources.ApplyResources(toolStripSeparator, Strings.Get(16015));
             // 
-            // toolStopButton
+            // convertToolButton
             // 
-            resources.ApplyResources(toolStopButton, Strings.Get(16054));
-            toolStopButton.Image = ImageResources.flash1;
-            toolStopButton.Name = Strings.Get(16054);
-            toolStopButton.Click += new EventHandler(ToggleConversion);
+            resources.ApplyResources(convertToolButton, Strings.Get(16054));
+            convertToolButton.Image = ImageResources.flash1;
+            convertToolButton.Name = Strings.Get(16054);
+            convertToolButton.Click += new EventHandler(ToggleConversion);
             // 
-            // ToolbarButton
+            // stopToolButton
             // 
-            resources.ApplyResources(ToolbarButton, Strings.Get(16075));
-            ToolbarButton.Image = ImageResources.media_stop;
-            ToolbarButton.Name = Strings.Get(16075);
-            ToolbarButton.Click += new EventHandler(OnCancelClick);
+            resources.ApplyResources(stopToolButton, Strings.Get(16075));
+            stopToolButton.Image = ImageResources.media_stop;
+            stopToolButton.Name = Strings.Get(16075);
+            stopToolButton.Click += new EventHandler(OnCancelClick);
             // 
             // menuStrip
             // 
@@ -849,7 +849,7 @@ namespace FreeFLACToMP3Converter4dots
                 fileMenuItem,
                 helpMenu,
                 languageMenu,
-                exitMenuItem,
+                infoMenu,
                 sortMenuItem});
             resources.ApplyResources(menuStrip, Strings.Get(16110));
             menuStrip.Name = Strings.Get(16110);
@@ -857,35 +857,35 @@ namespace FreeFLACToMP3Converter4dots
             // fileMenuItem
             // 
             fileMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-                languageMenuItem,
+                minimizeToTrayMenuItem,
                 priorityMenu,
-                convertMenuItem});
+                exitMenuItem});
             fileMenuItem.Name = Strings.Get(16123);
             resources.ApplyResources(fileMenuItem, Strings.Get(16123));
             // 
-            // languageMenuItem
+            // minimizeToTrayMenuItem
             // 
-            languageMenuItem.Name = Strings.Get(16166);
-            resources.ApplyResources(languageMenuItem, Strings.Get(16166));
-            languageMenuItem.Click += new EventHandler(MinimizeToTray);
+            minimizeToTrayMenuItem.Name = Strings.Get(16166);
+            resources.ApplyResources(minimizeToTrayMenuItem, Strings.Get(16166));
+            minimizeToTrayMenuItem.Click += new EventHandler(MinimizeToTray);
             // 
             // priorityMenu
             // 
             priorityMenu.DropDownItems.AddRange(new ToolStripItem[] {
-                playMenuItem,
+                realTimeMenuItem,
                 highMenuItem,
                 aboveNormalMenuItem,
-                deleteMenuItem,
+                normalMenuItem,
                 belowNormalMenuItem,
                 idleMenuItem});
             priorityMenu.Name = Strings.Get(16229);
             resources.ApplyResources(priorityMenu, Strings.Get(16229));
             // 
-            // playMenuItem
+            // realTimeMenuItem
             // 
-            playMenuItem.Name = Strings.Get(16264);
-            resources.ApplyResources(playMenuItem, Strings.Get(16264));
-            playMenuItem.Click += new EventHandler(OnPriorityMenuClick);
+            realTimeMenuItem.Name = Strings.Get(16264);
+            resources.ApplyResources(realTimeMenuItem, Strings.Get(16264));
+            realTimeMenuItem.Click += new EventHandler(OnPriorityMenuClick);
             // 
             // highMenuItem
             // 
@@ -899,11 +899,11 @@ namespace FreeFLACToMP3Converter4dots
             resources.ApplyResources(aboveNormalMenuItem, Strings.Get(16358));
             aboveNormalMenuItem.Click += new EventHandler(OnPriorityMenuClick);
             // 
-            // deleteMenuItem
+            // normalMenuItem
             // 
-            deleteMenuItem.Name = Strings.Get(16415);
-            resources.ApplyResources(deleteMenuItem, Strings.Get(16415));
-            deleteMenuItem.Click += new EventHandler(OnPriorityMenuClick);
+            normalMenuItem.Name = Strings.Get(16415);
+            resources.ApplyResources(normalMenuItem, Strings.Get(16415));
+            normalMenuItem.Click += new EventHandler(OnPriorityMenuClick);
             // 
             // belowNormalMenuItem
             // 
@@ -917,12 +917,12 @@ namespace FreeFLACToMP3Converter4dots
             resources.ApplyResources(idleMenuItem, Strings.Get(16519));
             idleMenuItem.Click += new EventHandler(OnPriorityMenuClick);
             // 
-            // convertMenuItem
+            // exitMenuItem
             // 
-            convertMenuItem.Image = ImageResources.exit;
-            convertMenuItem.Name = Strings.Get(16562);
-            resources.ApplyResources(convertMenuItem, Strings.Get(16562));
-            convertMenuItem.Click += new EventHandler(OnExitClick);
+            exitMenuItem.Image = ImageResources.exit;
+            exitMenuItem.Name = Strings.Get(16562);
+            resources.ApplyResources(exitMenuItem, Strings.Get(16562));
+            exitMenuItem.Click += new EventHandler(OnExitClick);
             // 
             // helpMenu
             // 
@@ -934,43 +934,43 @@ namespace FreeFLACToMP3Converter4dots
             languageMenu.Name = Strings.Get(16628);
             resources.ApplyResources(languageMenu, Strings.Get(16628));
             // 
-            // exitMenuItem
+            // infoMenu
             // 
-            exitMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-                optionsMenuItem,
-                trayMenuItem,
-                copyMenuItem,
-                removeMenuItem,
+            infoMenu.DropDownItems.AddRange(new ToolStripItem[] {
+                helpPageMenuItem,
+                websiteMenuItem,
+                socialMenuItem,
+                checkUpdateMenuItem,
                 aboutMenuItem});
-            exitMenuItem.Name = Strings.Get(16679);
-            resources.ApplyResources(exitMenuItem, Strings.Get(16679));
+            infoMenu.Name = Strings.Get(16679);
+            resources.ApplyResources(infoMenu, Strings.Get(16679));
             // 
-            // optionsMenuItem
+            // helpPageMenuItem
             // 
-            optionsMenuItem.Image = ImageResources.help2;
-            optionsMenuItem.Name = Strings.Get(16722);
-            resources.ApplyResources(optionsMenuItem, Strings.Get(16722));
-            optionsMenuItem.Click += new EventHandler(OpenHelpPage);
+            helpPageMenuItem.Image = ImageResources.help2;
+            helpPageMenuItem.Name = Strings.Get(16722);
+            resources.ApplyResources(helpPageMenuItem, Strings.Get(16722));
+            helpPageMenuItem.Click += new EventHandler(OpenHelpPage);
             // 
-            // trayMenuItem
+            // websiteMenuItem
             // 
-            trayMenuItem.Image = ImageResources.earth;
-            trayMenuItem.Name = Strings.Get(16787);
-            resources.ApplyResources(trayMenuItem, Strings.Get(16787));
-            trayMenuItem.Click += new EventHandler(OpenWebsite);
+            websiteMenuItem.Image = ImageResources.earth;
+            websiteMenuItem.Name = Strings.Get(16787);
+            resources.ApplyResources(websiteMenuItem, Strings.Get(16787));
+            websiteMenuItem.Click += new EventHandler(OpenWebsite);
             // 
-            // copyMenuItem
+            // socialMenuItem
             // 
-            copyMenuItem.Image = ImageResources.social_twitter_box_white_icon_24;
-            copyMenuItem.Name = Strings.Get(16872);
-            resources.ApplyResources(copyMenuItem, Strings.Get(16872));
-            copyMenuItem.Click += new EventHandler(OpenHomepage);
+            socialMenuItem.Image = ImageResources.social_twitter_box_white_icon_24;
+            socialMenuItem.Name = Strings.Get(16872);
+            resources.ApplyResources(socialMenuItem, Strings.Get(16872));
+            socialMenuItem.Click += new EventHandler(OpenHomepage);
             // 
-            // removeMenuItem
+            // checkUpdateMenuItem
             // 
-            removeMenuItem.Name = Strings.Get(16941);
-            resources.ApplyResources(removeMenuItem, Strings.Get(16941));
-            removeMenuItem.Click += new EventHandler(OnCheckUpdateClick);
+            checkUpdateMenuItem.Name = Strings.Get(16941);
+            resources.ApplyResources(checkUpdateMenuItem, Strings.Get(16941));
+            checkUpdateMenuItem.Click += new EventHandler(OnCheckUpdateClick);
             // 
             // aboutMenuItem
             // 
@@ -1090,15 +1090,15 @@ namespace FreeFLACToMP3Converter4dots
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(statusStrip);
             this.Controls.Add(mediaPanel);
-            this.Controls.Add(converter);
-            this.Controls.Add(cancelButton);
+            this.Controls.Add(profileGroupBox);
+            this.Controls.Add(columnsButton);
             this.Controls.Add(cpuLabel);
-            this.Controls.Add(clearButton);
-            this.Controls.Add(formatComboBox);
+            this.Controls.Add(openFolderButton);
+            this.Controls.Add(whenFinishedComboBox);
             this.Controls.Add(cmbOutputDir);
             this.Controls.Add(browseButton);
             this.Controls.Add(statusLabel);
-            this.Controls.Add(CheckAllBox);
+            this.Controls.Add(whenFinishedCheckBox);
             this.Controls.Add(dgFiles);
             this.Controls.Add(mainToolStrip);
             this.Controls.Add(menuStrip);
@@ -1116,8 +1116,8 @@ namespace FreeFLACToMP3Converter4dots
             statusStrip.PerformLayout();
             mediaPanel.ResumeLayout(false);
             mediaPanel.PerformLayout();
-            converter.ResumeLayout(false);
-            converter.PerformLayout();
+            profileGroupBox.ResumeLayout(false);
+            profileGroupBox.PerformLayout();
             ((ISupportInitialize)dgFiles).EndInit();
             mainToolStrip.ResumeLayout(false);
             mainToolStrip.PerformLayout();

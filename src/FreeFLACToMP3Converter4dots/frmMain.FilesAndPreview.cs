@@ -364,7 +364,7 @@ public partial class frmMain : CustomForm
     {
     }
 
-    private void OnMouseTipClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void OnMuteClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
         bool ok = SendCommand(Strings.Get(11636));
     }
@@ -481,9 +481,9 @@ public partial class frmMain : CustomForm
         isCancelled = true;
         isRunning = false;
         wasPaused = false;
-        ToolbarButton.Enabled = false;
-        toolStopButton.Image = ImageResources.flash1;
-        toolStopButton.Text = Localizer.Translate("Stop");
+        stopToolButton.Enabled = false;
+        convertToolButton.Image = ImageResources.flash1;
+        convertToolButton.Text = Localizer.Translate("Stop");
         try
         {
             // Kill throws if the process has already exited or never started. That is ignored so

@@ -86,47 +86,47 @@ namespace FreeFLACToMP3Converter4dots
                 profileComboBox.SelectedIndex = 2;
 
             }
-            formatComboBox.Items.Add(Localizer.ReadString("Shutdown"));
-            int sleepIndex = formatComboBox.Items.Add(Localizer.ReadString("Sleep"));
-            int hibernateIndex = formatComboBox.Items.Add(Localizer.ReadString("Hibernate"));
-            int logoffIndex = formatComboBox.Items.Add(Localizer.ReadString("LogOff"));
-            int lockIndex = formatComboBox.Items.Add(Localizer.ReadString("LockTheMachine"));
-            int restartIndex = formatComboBox.Items.Add(Localizer.ReadString("Restart"));
-            int closeIndex = formatComboBox.Items.Add(Localizer.ReadString("CloseApplication"));
-            int doNothingIndex = formatComboBox.Items.Add(Localizer.ReadString("DoNothing"));
-            formatComboBox.Items.Add(Localizer.ReadString("OpenTheOutputFolder"));//When finished
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("Shutdown"));
+            int sleepIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Sleep"));
+            int hibernateIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Hibernate"));
+            int logoffIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("LogOff"));
+            int lockIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("LockTheMachine"));
+            int restartIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Restart"));
+            int closeIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("CloseApplication"));
+            int doNothingIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("DoNothing"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("OpenTheOutputFolder"));//When finished
 
 
 
             // A stored -1 means no choice was saved, so "DoNothing" (index 7) is shown and the
-            // check box is left as it is. Any saved choice also ticks CheckAllBox, which
+            // check box is left as it is. Any saved choice also ticks whenFinishedCheckBox, which
             // PerformWhenFinished requires before it acts.
             if (Properties.Settings.Default.WhenFinished == -1)
             {
-                formatComboBox.SelectedIndex = 7;
+                whenFinishedComboBox.SelectedIndex = 7;
 
             }
             else
             {
-                formatComboBox.SelectedIndex = Properties.Settings.Default.WhenFinished;
-                CheckAllBox.Checked = true;
+                whenFinishedComboBox.SelectedIndex = Properties.Settings.Default.WhenFinished;
+                whenFinishedCheckBox.Checked = true;
             }
 
 
 
-            int[] decoderItemIds = { 8334, 8375, 8424, 8489, 8540, 8595, 8630, 8675, 8748, 8797, 8822, 8871, 8908 };
-            foreach (int itemId in decoderItemIds)
+            int[] outputFormatItemIds = { 8334, 8375, 8424, 8489, 8540, 8595, 8630, 8675, 8748, 8797, 8822, 8871, 8908 };
+            foreach (int itemId in outputFormatItemIds)
             {
-                decoder.Items.Add(Strings.Get(itemId));
+                outputFormatComboBox.Items.Add(Strings.Get(itemId));
             }
 
-            decoder.SelectedIndex = 0;
+            outputFormatComboBox.SelectedIndex = 0;
 
 
-            positionSlider.Maximum = 100;
-            positionSlider.Value = 70;
+            volumeSlider.Maximum = 100;
+            volumeSlider.Value = 70;
 
-            ToolbarButton.Visible = false;
+            stopToolButton.Visible = false;
 
 
             BuildHelpMenu();
@@ -177,12 +177,12 @@ namespace FreeFLACToMP3Converter4dots
 
         private void PerformWhenFinished()
         {
-            if (CheckAllBox.Checked)
+            if (whenFinishedCheckBox.Checked)
             {
                 // The case numbers are the positions of the items added in InitializeForm, from
                 // Shutdown at 0 to "open the output folder" at 8. Reordering those Add calls
                 // changes which action runs.
-                switch (formatComboBox.SelectedIndex)
+                switch (whenFinishedComboBox.SelectedIndex)
                 {
 
                     case 0://shutdown

@@ -114,8 +114,8 @@ namespace FreeFLACToMP3Converter4dots
                     columnMenu.Items.Add(item);
                 }
             }
-            // The menu opens at the cancel button's position on the screen.
-            columnMenu.Show(cancelButton.Parent.PointToScreen(new Point(cancelButton.Left, cancelButton.Top)));
+            // The menu opens at the columns button's position on the screen.
+            columnMenu.Show(columnsButton.Parent.PointToScreen(new Point(columnsButton.Left, columnsButton.Top)));
         }
 
         private void ReservedHandlerOne(object sender, EventArgs e)
@@ -160,10 +160,10 @@ namespace FreeFLACToMP3Converter4dots
         {
             string res = "";
             string etx = Path.GetFileNameWithoutExtension(filename);
-            // The decoder text is expected to contain " (". The lowercased text before it becomes
+            // The format text is expected to contain " (". The lowercased text before it becomes
             // the output extension, so "MP3 (...)" gives "song.mp3".
-            int s = decoder.Text.IndexOf(" (");
-            string nType = decoder.Text.Substring(0, s).ToLower();
+            int s = outputFormatComboBox.Text.IndexOf(" (");
+            string nType = outputFormatComboBox.Text.Substring(0, s).ToLower();
             if (nType == Strings.Get(13656))
                 nType = "mix";
             etx = etx + "." + nType;
@@ -205,9 +205,9 @@ namespace FreeFLACToMP3Converter4dots
             RefreshOutputPaths();
         }
 
-        private void MarkCheckAllBox(object sender, EventArgs e)
+        private void CheckWhenFinishedBox(object sender, EventArgs e)
         {
-            CheckAllBox.Checked = true;
+            whenFinishedCheckBox.Checked = true;
         }
 
         private void ToggleCheckBoxCell(object sender, DataGridViewCellEventArgs e)
@@ -336,9 +336,9 @@ namespace FreeFLACToMP3Converter4dots
         }
         #endregion
 
-        private void SeekToPosition(object sender, EventArgs e)
+        private void OnVolumeChanged(object sender, EventArgs e)
         {
-            bool res = SendCommand(Strings.Get(6148) + positionSlider.Value);
+            bool res = SendCommand(Strings.Get(6148) + volumeSlider.Value);
         }
 
         void HandleDragEnter(object sender, System.Windows.Forms.DragEventArgs e)

@@ -239,7 +239,7 @@ namespace FreeFLACToMP3Converter4dots
             clicked.Checked = true;
             // The choice is stored for encoders started later. It is also applied at once if an
             // encoder is still running.
-            if (sender == playMenuItem)
+            if (sender == realTimeMenuItem)
             {
                 priority = EncodeStep.Idle;
                 if (!(converterProcess == null || converterProcess.HasExited))
@@ -251,7 +251,7 @@ namespace FreeFLACToMP3Converter4dots
                 if (!(converterProcess == null || converterProcess.HasExited))
                     converterProcess.PriorityClass = ProcessPriorityClass.High;
             }
-            else if (sender == deleteMenuItem)
+            else if (sender == normalMenuItem)
             {
                 priority = EncodeStep.Tagging;
                 if (!(converterProcess == null || converterProcess.HasExited))
@@ -295,9 +295,9 @@ namespace FreeFLACToMP3Converter4dots
 
         void OnEscapeKeyUp(object sender, KeyEventArgs e)
         {
-            // Escape cancels only when the cancel button is visible and enabled, which matches
+            // Escape cancels only when the stop button is visible and enabled, which matches
             // what a click would do.
-            if (e.KeyCode == Keys.Escape && ToolbarButton.Visible && ToolbarButton.Enabled)
+            if (e.KeyCode == Keys.Escape && stopToolButton.Visible && stopToolButton.Enabled)
                 OnCancelClick(null, null);
         }
 

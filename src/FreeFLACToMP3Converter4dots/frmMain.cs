@@ -19,24 +19,24 @@ namespace FreeFLACToMP3Converter4dots
         private ToolStrip mainToolStrip;
         private ToolStripButton toolStripButtonAdd;
         private ToolStripButton toolStripButtonRemove;
-        private ToolStripButton toolStripButtonStart;
-        private ToolStripButton toolStopButton;
-        private ToolStripButton ToolbarButton;
+        private ToolStripButton clearListToolButton;
+        private ToolStripButton convertToolButton;
+        private ToolStripButton stopToolButton;
         private ToolStripSeparator toolStripSeparator;
         private OpenFileDialog openFileDialog;
         private MenuStrip menuStrip;
         private ToolStripMenuItem fileMenuItem;
-        private ToolStripMenuItem convertMenuItem;
-        private ToolStripMenuItem helpMenu;
         private ToolStripMenuItem exitMenuItem;
-        private ToolStripMenuItem optionsMenuItem;
+        private ToolStripMenuItem helpMenu;
+        private ToolStripMenuItem infoMenu;
+        private ToolStripMenuItem helpPageMenuItem;
         private ToolStripMenuItem aboutMenuItem;
-        private CheckBox CheckAllBox;
+        private CheckBox whenFinishedCheckBox;
         private Label statusLabel;
         private Button browseButton;
-        private ToolStripButton previewButton;
-        private MediaSlider.MediaSlider positionSlider;
-        private GlowButton.GlowButton playButton2;
+        private ToolStripButton addFolderToolButton;
+        private MediaSlider.MediaSlider volumeSlider;
+        private GlowButton.GlowButton muteButton;
         private GlowButton.GlowButton stopButton;
         private GlowButton.GlowButton playButton;
         private GlowButton.GlowButton rewindButton;
@@ -46,16 +46,16 @@ namespace FreeFLACToMP3Converter4dots
         private Panel mediaPanel;
         private System.Windows.Forms.Timer progressTimer;
         private FolderBrowserDialog folderBrowserDialog;
-        private ToolStripMenuItem languageMenuItem;
+        private ToolStripMenuItem minimizeToTrayMenuItem;
         private NotifyIcon trayIcon;
-        private ToolStripMenuItem trayMenuItem;
-        private ComboBox formatComboBox;
+        private ToolStripMenuItem websiteMenuItem;
+        private ComboBox whenFinishedComboBox;
         private ContextMenuStrip columnMenu;
-        private Button clearButton;
+        private Button openFolderButton;
         private Label cpuLabel;
         private System.Windows.Forms.Timer updateTimer;
         private PerformanceCounter cpuCounter;
-        private Button cancelButton;
+        private Button columnsButton;
         private ToolTip toolTip;
         public DataGridView dgFiles;
         private Label dropHintLabel;
@@ -73,11 +73,11 @@ namespace FreeFLACToMP3Converter4dots
         private DataGridViewTextBoxColumn tagColumn;
         private DataGridViewTextBoxColumn artistColumn;
         private DataGridViewTextBoxColumn titleColumn;
-        private BitrateComboBox decoder;
+        private BitrateComboBox outputFormatComboBox;
         private Label outputDirLabel;
         private ComboBox profileComboBox;
-        private AudioConverter converter;
-        private Button convertButton;
+        private AudioConverter profileGroupBox;
+        private Button editProfileButton;
         private BackgroundWorker conversionWorker;
         private DataGridViewCheckBoxColumn enabledColumn;
         private DataGridViewTextBoxColumn fileNameColumn;
@@ -95,18 +95,18 @@ namespace FreeFLACToMP3Converter4dots
         private DataGridViewTextBoxColumn bitDepthColumn;
         private DataGridViewTextBoxColumn fileSizeColumn;
         private System.Windows.Forms.Timer refreshTimer;
-        private ToolStripMenuItem copyMenuItem;
-        private ToolStripMenuItem removeMenuItem;
+        private ToolStripMenuItem socialMenuItem;
+        private ToolStripMenuItem checkUpdateMenuItem;
         private ContextMenuStrip listContextMenu;
-        private ToolStripMenuItem moveUpMenuItem;
-        private ToolStripMenuItem moveDownMenuItem;
-        private ToolStripMenuItem selectAllMenuItem;
-        private ToolStripMenuItem clearListMenuItem;
+        private ToolStripMenuItem openSelectedFolderMenuItem;
+        private ToolStripMenuItem restartPreviewMenuItem;
+        private ToolStripMenuItem startSelectedFileMenuItem;
+        private ToolStripMenuItem showInExplorerMenuItem;
         private ToolStripMenuItem priorityMenu;
-        private ToolStripMenuItem playMenuItem;
+        private ToolStripMenuItem realTimeMenuItem;
         private ToolStripMenuItem highMenuItem;
         private ToolStripMenuItem aboveNormalMenuItem;
-        private ToolStripMenuItem deleteMenuItem;
+        private ToolStripMenuItem normalMenuItem;
         private ToolStripMenuItem belowNormalMenuItem;
         private ToolStripMenuItem idleMenuItem;
         public ComboBox cmbOutputDir;
@@ -115,8 +115,8 @@ namespace FreeFLACToMP3Converter4dots
         private ToolStripStatusLabel elapsedLabel;
         private ToolStripProgressBar progressBar;
         private PropertyGrid propertyGrid;
-        private Button addFolderButton;
-        private Button removeAllButton;
+        private Button newProfileButton;
+        private Button saveProfileButton;
         private ToolStripMenuItem sortMenuItem;
         private ToolStripMenuItem languageMenu;
 
@@ -381,7 +381,7 @@ namespace FreeFLACToMP3Converter4dots
         }
 
         /// <summary>
-        /// Restarts the encoder on currentFilePath and then seeks to the slider position. It does
+        /// Restarts the encoder on currentFilePath and then sends the volume slider's value. It does
         /// nothing while no file is set.
         /// </summary>
         void StartEncodingCurrentFile()
@@ -407,10 +407,9 @@ namespace FreeFLACToMP3Converter4dots
 
                 mainProcess.Start();
 
-                // The seek command is sent only after Start, since standard input exists only
-                // while the process is running. This restarts playback from positionSlider.Value
-                // rather than from the beginning.
-                SendCommand(Strings.GetString(6148) + positionSlider.Value);
+                // The volume command is sent only after Start, since standard input exists only
+                // while the process is running. The new run keeps the volume set on volumeSlider.
+                SendCommand(Strings.GetString(6148) + volumeSlider.Value);
             }
             catch (Exception err)
             {
@@ -462,7 +461,7 @@ namespace FreeFLACToMP3Converter4dots
 
         /// <summary>
         /// A rejected command means the encoder is no longer running, so it is started again on the
-        /// current file. That start also resends the seek position.
+        /// current file. That start also resends the volume.
         /// </summary>
         void RestartOnFailure(object sender, EventArgs e)
         {
