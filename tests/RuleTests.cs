@@ -43,7 +43,7 @@ namespace Tests
         {
             using (frmMain form = Ui.Start())
             {
-                MediaSlider.MediaSlider slider = Ui.Field<MediaSlider.MediaSlider>(form, "positionSlider2");
+                MediaSlider.MediaSlider slider = Ui.Field<MediaSlider.MediaSlider>(form, "positionSlider");
                 GlowButton.GlowButton forward = Ui.Field<GlowButton.GlowButton>(form, "rewindButton");
                 GlowButton.GlowButton back = Ui.Field<GlowButton.GlowButton>(form, "forwardButton");
                 slider.Maximum = 100;

@@ -49,7 +49,7 @@ namespace FreeFLACToMP3Converter4dots
             playButton = new GlowButton.GlowButton();
             rewindButton = new GlowButton.GlowButton();
             forwardButton = new GlowButton.GlowButton();
-            positionSlider2 = new MediaSlider.MediaSlider();
+            positionSlider = new MediaSlider.MediaSlider();
             timeLabel = new Label();
             profileGroupBox = new AudioConverter();
             propertyGrid = new PropertyGrid();
@@ -282,7 +282,7 @@ namespace FreeFLACToMP3Converter4dots
             mediaPanel.Controls.Add(playButton);
             mediaPanel.Controls.Add(rewindButton);
             mediaPanel.Controls.Add(forwardButton);
-            mediaPanel.Controls.Add(positionSlider2);
+            mediaPanel.Controls.Add(positionSlider);
             mediaPanel.Controls.Add(timeLabel);
             mediaPanel.Name = Strings.Get(15309);
             // 
@@ -444,50 +444,50 @@ namespace FreeFLACToMP3Converter4dots
             forwardButton.Tag = Strings.Get(4290);
             forwardButton.Click += new EventHandler(OnSeekBackClick);
             // 
-            // positionSlider2
+            // positionSlider
             // 
-            positionSlider2.Animated = false;
-            positionSlider2.AnimationSize = 0.2f;
-            positionSlider2.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
-            resources.ApplyResources(positionSlider2, Strings.Get(4305));
-            positionSlider2.BackColor = Color.Transparent;
-            positionSlider2.BackGroundImage = null;
-            positionSlider2.ButtonAccentColor = Color.LightSkyBlue;
-            positionSlider2.ButtonBorderColor = Color.SteelBlue;
-            positionSlider2.ButtonColor = Color.FromArgb(61, 131, 235);
-            positionSlider2.ButtonCornerRadius = 6u;
-            positionSlider2.ButtonSize = new Size(14, 8);
-            positionSlider2.ButtonStyle = MediaSlider.MediaSlider.ButtonType.RoundedRectInline;
-            positionSlider2.ContextMenuStrip = null;
-            positionSlider2.IsForRangeSelect = false;
-            positionSlider2.IsForShowMeter = false;
-            positionSlider2.IsForShowSegment = false;
-            positionSlider2.LargeChange = 2;
-            positionSlider2.Maximum = 10;
-            positionSlider2.Minimum = 0;
-            positionSlider2.Name = Strings.Get(4305);
-            positionSlider2.Orientation = Orientation.Horizontal;
-            positionSlider2.RangeEndPixels = 1;
-            positionSlider2.RangeStartPixels = 0;
-            positionSlider2.ShowButtonOnHover = false;
-            positionSlider2.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
-            positionSlider2.SmallChange = 1;
-            positionSlider2.SmoothScrolling = true;
-            positionSlider2.TickColor = Color.DarkGray;
-            positionSlider2.TickStyle = TickStyle.None;
-            positionSlider2.TickType = MediaSlider.MediaSlider.TickMode.Standard;
-            positionSlider2.TrackBorderColor = Color.FromArgb(160, 255, 255, 255);
-            positionSlider2.TrackDepth = 4;
-            positionSlider2.TrackFillColor = Color.Transparent;
-            positionSlider2.TrackProgressColor = Color.LightSkyBlue;
-            positionSlider2.TrackShadow = true;
-            positionSlider2.TrackShadowColor = Color.DarkGray;
-            positionSlider2.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
-            positionSlider2.Value = 0;
-            positionSlider2.ValueChanged += new MediaSlider.MediaSlider.ValueChangedDelegate(OnPositionChanged);
-            positionSlider2.Scroll += new ScrollEventHandler(OnPositionScroll);
-            positionSlider2.MouseDown += new MouseEventHandler(OnSliderMouseDown);
-            positionSlider2.MouseUp += new MouseEventHandler(OnSliderMouseUp);
+            positionSlider.Animated = false;
+            positionSlider.AnimationSize = 0.2f;
+            positionSlider.AnimationSpeed = MediaSlider.MediaSlider.AnimateSpeed.Normal;
+            resources.ApplyResources(positionSlider, Strings.Get(4305));
+            positionSlider.BackColor = Color.Transparent;
+            positionSlider.BackGroundImage = null;
+            positionSlider.ButtonAccentColor = Color.LightSkyBlue;
+            positionSlider.ButtonBorderColor = Color.SteelBlue;
+            positionSlider.ButtonColor = Color.FromArgb(61, 131, 235);
+            positionSlider.ButtonCornerRadius = 6u;
+            positionSlider.ButtonSize = new Size(14, 8);
+            positionSlider.ButtonStyle = MediaSlider.MediaSlider.ButtonType.RoundedRectInline;
+            positionSlider.ContextMenuStrip = null;
+            positionSlider.IsForRangeSelect = false;
+            positionSlider.IsForShowMeter = false;
+            positionSlider.IsForShowSegment = false;
+            positionSlider.LargeChange = 2;
+            positionSlider.Maximum = 10;
+            positionSlider.Minimum = 0;
+            positionSlider.Name = Strings.Get(4305);
+            positionSlider.Orientation = Orientation.Horizontal;
+            positionSlider.RangeEndPixels = 1;
+            positionSlider.RangeStartPixels = 0;
+            positionSlider.ShowButtonOnHover = false;
+            positionSlider.SliderFlyOut = MediaSlider.MediaSlider.FlyOutStyle.None;
+            positionSlider.SmallChange = 1;
+            positionSlider.SmoothScrolling = true;
+            positionSlider.TickColor = Color.DarkGray;
+            positionSlider.TickStyle = TickStyle.None;
+            positionSlider.TickType = MediaSlider.MediaSlider.TickMode.Standard;
+            positionSlider.TrackBorderColor = Color.FromArgb(160, 255, 255, 255);
+            positionSlider.TrackDepth = 4;
+            positionSlider.TrackFillColor = Color.Transparent;
+            positionSlider.TrackProgressColor = Color.LightSkyBlue;
+            positionSlider.TrackShadow = true;
+            positionSlider.TrackShadowColor = Color.DarkGray;
+            positionSlider.TrackStyle = MediaSlider.MediaSlider.TrackType.Progress;
+            positionSlider.Value = 0;
+            positionSlider.ValueChanged += new MediaSlider.MediaSlider.ValueChangedDelegate(OnPositionChanged);
+            positionSlider.Scroll += new ScrollEventHandler(OnPositionScroll);
+            positionSlider.MouseDown += new MouseEventHandler(OnSliderMouseDown);
+            positionSlider.MouseUp += new MouseEventHandler(OnSliderMouseUp);
             // 
             // timeLabel
             // 

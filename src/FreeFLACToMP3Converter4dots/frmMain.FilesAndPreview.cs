@@ -201,7 +201,7 @@ public partial class frmMain : CustomForm
                 if (dgFiles.CurrentRow.Cells["FilePath"].Value.ToString() != currentTempFile)
                 {
                     currentTempFile = dgFiles.CurrentRow.Cells["FilePath"].Value.ToString();
-                    positionSlider2.Value = 0;
+                    positionSlider.Value = 0;
                 }
             }
         }
@@ -263,12 +263,12 @@ public partial class frmMain : CustomForm
         {
             // The bar advances one unit per tick and stops at Maximum, so one unit stands for one
             // second in the label below.
-            if (positionSlider2.Value + 1 <= positionSlider2.Maximum)
+            if (positionSlider.Value + 1 <= positionSlider.Maximum)
             {
                 // move seek bar
-                positionSlider2.Value = positionSlider2.Value + 1;
+                positionSlider.Value = positionSlider.Value + 1;
                 // update status label
-                TimeSpan sec = new TimeSpan(0, 0, positionSlider2.Value);
+                TimeSpan sec = new TimeSpan(0, 0, positionSlider.Value);
                 // This assumes a current row exists while the timer runs; a null CurrentRow would
                 // throw here.
                 timeLabel.Text = sec.Hours.ToString("00") + ":" + sec.Minutes.ToString("00") + ":" + sec.Seconds.ToString("00") + " / " + dgFiles.CurrentRow.Cells["Duration"].Value.ToString();
@@ -279,11 +279,11 @@ public partial class frmMain : CustomForm
     private void OnSeekForwardClick(object sender, System.EventArgs e)
     {
         // go N seconds forward
-        int newValue = positionSlider2.Value + 10;
+        int newValue = positionSlider.Value + 10;
         // The jump is clamped at Maximum. Reaching it makes OnPositionChanged stop playback.
-        if (positionSlider2.Value + 10 > positionSlider2.Maximum)
+        if (positionSlider.Value + 10 > positionSlider.Maximum)
         {
-            newValue = positionSlider2.Maximum;
+            newValue = positionSlider.Maximum;
         }
         string tracks = "";
         if (playbackState == ChannelMode.Mono)
@@ -291,15 +291,15 @@ public partial class frmMain : CustomForm
             tracks = " tracks=1";
         }
         bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
-        positionSlider2.Value = newValue;
+        positionSlider.Value = newValue;
     }
 
     private void OnSeekBackClick(object sender, System.EventArgs e)
     {
         // go N seconds backward
-        int newValue = positionSlider2.Value - 10;
+        int newValue = positionSlider.Value - 10;
         // The jump is clamped at zero so Value never goes below the slider minimum.
-        if (positionSlider2.Value - 10 < 0)
+        if (positionSlider.Value - 10 < 0)
         {
             newValue = 0;
         }
@@ -309,7 +309,7 @@ public partial class frmMain : CustomForm
             tracks = " tracks=1";
         }
         bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
-        positionSlider2.Value = newValue;
+        positionSlider.Value = newValue;
     }
 
     private void OnPositionChanged(object sender, System.EventArgs e)
@@ -323,11 +323,11 @@ public partial class frmMain : CustomForm
             {
                 tracks = " tracks=1";
             }
-            bool ok = SendCommand(tracks + Strings.Get(11620) + positionSlider2.Value.ToString() + Strings.Get(11631));
+            bool ok = SendCommand(tracks + Strings.Get(11620) + positionSlider.Value.ToString() + Strings.Get(11631));
         }
         // Reaching the end of the bar by any route, whether by tick, seek or drag, ends playback
         // and resets the bar to zero.
-        if (positionSlider2.Value == positionSlider2.Maximum)
+        if (positionSlider.Value == positionSlider.Maximum)
         {
             StopPlayback(null, null);
         }
@@ -351,7 +351,7 @@ public partial class frmMain : CustomForm
     {
         // set preview to null
         bool ok = SendCommand("open \"\" close");
-        positionSlider2.Value = 0;
+        positionSlider.Value = 0;
         playButton.Image = ImageResources.PlayIcon;
         // Stereo is the state the tick handler ignores, so the seek bar stops advancing after
         // this.

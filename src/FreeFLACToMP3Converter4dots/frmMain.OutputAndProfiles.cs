@@ -29,17 +29,17 @@ namespace FreeFLACToMP3Converter4dots
 
         private void AddDemoRanges(object sender, EventArgs e)
         {
-            positionSlider2.IsForRangeSelect = true;
+            positionSlider.IsForRangeSelect = true;
             MediaSlider.Range range = new MediaSlider.Range();
             range.Start = 100;
             range.End = 200;
-            positionSlider2.Ranges.Add(range);
+            positionSlider.Ranges.Add(range);
             range = new MediaSlider.Range();
             range.Start = 400;
             range.End = 500;
-            positionSlider2.Ranges.Add(range);
+            positionSlider.Ranges.Add(range);
             // The slider is redrawn so the new ranges appear right away.
-            positionSlider2.Invalidate();
+            positionSlider.Invalidate();
         }
 
         private void ShowHeaderContextMenu(object sender, MouseEventArgs e)
@@ -322,10 +322,10 @@ namespace FreeFLACToMP3Converter4dots
                     // stays one argument.
                     currentFilePath = (Char)34 + filename + (Char)34;
                     StartEncodingCurrentFile();
-                    positionSlider2.Value = 0;
+                    positionSlider.Value = 0;
                     // The slider range is counted in seconds, taken from the row's duration_sec
                     // value, and the position is reset to the start.
-                    positionSlider2.Maximum = (int)dgFiles.CurrentRow.Cells["duration_sec"].Value;
+                    positionSlider.Maximum = (int)dgFiles.CurrentRow.Cells["duration_sec"].Value;
                     playbackState = ChannelMode.Unset;
                     stopButton.Enabled = true;
                     rewindButton.Enabled = true;

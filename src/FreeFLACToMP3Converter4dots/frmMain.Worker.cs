@@ -176,9 +176,9 @@ namespace FreeFLACToMP3Converter4dots
             string path = dgFiles.CurrentRow.Cells[Strings.Get(13967)].Value.ToString();
             currentFilePath = Strings.Get(4790) + path + Strings.Get(4790);
             StartEncodingCurrentFile();
-            positionSlider2.Value = 0;
+            positionSlider.Value = 0;
             // The slider range is the row's length value, so slider positions match that unit.
-            positionSlider2.Maximum = (int)dgFiles.CurrentRow.Cells[Strings.Get(13629)].Value;
+            positionSlider.Maximum = (int)dgFiles.CurrentRow.Cells[Strings.Get(13629)].Value;
             playbackState = ChannelMode.Unset;
             stopButton.Enabled = true;
             rewindButton.Enabled = true;

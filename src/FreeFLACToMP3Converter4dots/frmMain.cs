@@ -41,7 +41,7 @@ namespace FreeFLACToMP3Converter4dots
         private GlowButton.GlowButton playButton;
         private GlowButton.GlowButton rewindButton;
         private GlowButton.GlowButton forwardButton;
-        private MediaSlider.MediaSlider positionSlider2;
+        private MediaSlider.MediaSlider positionSlider;
         private Label timeLabel;
         private Panel mediaPanel;
         private System.Windows.Forms.Timer progressTimer;
