@@ -5,9 +5,7 @@ namespace FreeFLACToMP3Converter4dots
     using Resources;
     using System;
     using System.Drawing;
-    using System.Globalization;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Text.RegularExpressions;
     using System.Web;
     using System.Windows.Forms;
@@ -72,11 +70,11 @@ namespace FreeFLACToMP3Converter4dots
                     // The localized "current folder" placeholder, on its own or as a prefix, is
                     // not a real path, so no folder is created for it. Creation failure stops the
                     // run, and finally shows the log.
-                    if (!(this.cmbOutputDir.Text.Trim().StartsWith(Localizer.Translate(UiStrings.Same_as_Input_File) + @"\") || (this.cmbOutputDir.Text.ToString().Trim() == Localizer.Translate(UiStrings.Same_as_Input_File))) && !Directory.Exists(this.cmbOutputDir.Text.ToString()))
+                    if (!(this.cmbOutputDir.Text.Trim().StartsWith(Localizer.Translate(UiStrings.Same_as_Input_File) + @"\") || (this.cmbOutputDir.Text.Trim() == Localizer.Translate(UiStrings.Same_as_Input_File))) && !Directory.Exists(this.cmbOutputDir.Text))
                     {
                         try
                         {
-                            DirectoryInfo info1 = Directory.CreateDirectory(this.cmbOutputDir.Text);
+                            Directory.CreateDirectory(this.cmbOutputDir.Text);
                         }
                         catch
                         {
@@ -102,82 +100,82 @@ namespace FreeFLACToMP3Converter4dots
                             this.TotalSecs = 0;
                             // Progress is reset and the durations are totalled before any encoding
                             // starts. Duration must hold a boxed int, or the cast throws.
-                            for (int num = 0; num < this.filesTable.Rows.Count; num++)
+                            for (int i = 0; i < this.filesTable.Rows.Count; i++)
                             {
-                                this.filesTable.Rows[num]["Progress"] = 0;
-                                this.TotalSecs += (int) this.filesTable.Rows[num]["Duration"];
+                                this.filesTable.Rows[i]["Progress"] = 0;
+                                this.TotalSecs += (int) this.filesTable.Rows[i]["Duration"];
                             }
                             this.progressBar.Maximum = this.TotalSecs;
                             this.progressBar.Value = 0;
-                            for (int num2 = 0; num2 < this.filesTable.Rows.Count; num2++)
+                            for (int rowIndex = 0; rowIndex < this.filesTable.Rows.Count; rowIndex++)
                             {
                                 this.ResetProbeProcess();
                                 // Every argument string starts with the --tt option set to the row
                                 // name, so the tag options later add a second --tt.
-                                this.encoderArguments = "--tt \"" + EscapeArgument(this.filesTable.Rows[num2]["FileName"]) + "\" ";
-                                bool flag = false;
+                                this.encoderArguments = "--tt \"" + EscapeArgument(this.filesTable.Rows[rowIndex]["FileName"]) + "\" ";
+                                bool skipEncoderOptions = false;
                                 // Only rows whose Selected text equals "True" are converted.
                                 // Other rows are skipped silently but still count toward
                                 // TotalSecs, so the progress bar may not reach its maximum.
-                                if (this.filesTable.Rows[num2]["Selected"].ToString() == string.Format(CultureInfo.InvariantCulture, "{0}", new object[] { bool.TrueString }))
+                                if (this.filesTable.Rows[rowIndex]["Selected"].ToString() == bool.TrueString)
                                 {
                                     // IndexOf returns -1 when the format text has no "--", and
                                     // Substring then throws. The text must contain the separator.
-                                    int length = this.outputFormatComboBox.Text.IndexOf("--");
-                                    string str = this.outputFormatComboBox.Text.Substring(0, length);
-                                    if (str == Strings.Get(3246))
+                                    int separatorIndex = this.outputFormatComboBox.Text.IndexOf("--");
+                                    string formatName = this.outputFormatComboBox.Text.Substring(0, separatorIndex);
+                                    if (formatName == Strings.Get(3246))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12255);
                                     }
-                                    else if (str == Strings.Get(3253))
+                                    else if (formatName == Strings.Get(3253))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12296);
                                     }
-                                    else if (str == Strings.Get(3283))
+                                    else if (formatName == Strings.Get(3283))
                                     {
                                         this.encoderArguments = this.encoderArguments ?? "";
                                     }
-                                    else if (str == Strings.Get(3276))
+                                    else if (formatName == Strings.Get(3276))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12325);
                                     }
-                                    else if (str == Strings.Get(3290))
+                                    else if (formatName == Strings.Get(3290))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12364);
                                     }
-                                    else if (str == Strings.Get(3262))
+                                    else if (formatName == Strings.Get(3262))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12391);
                                     }
-                                    else if (str == Strings.Get(12482))
+                                    else if (formatName == Strings.Get(12482))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12391);
                                     }
-                                    else if (str == Strings.Get(3306))
+                                    else if (formatName == Strings.Get(3306))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12489);
                                     }
-                                    else if (str == Strings.Get(3297))
+                                    else if (formatName == Strings.Get(3297))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12516);
                                     }
-                                    else if (str == Strings.Get(3269))
+                                    else if (formatName == Strings.Get(3269))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12551);
                                     }
-                                    else if (str == Strings.Get(12582))
+                                    else if (formatName == Strings.Get(12582))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12589);
-                                        flag = true;
+                                        skipEncoderOptions = true;
                                     }
-                                    else if (str == Strings.Get(12642))
+                                    else if (formatName == Strings.Get(12642))
                                     {
                                         this.encoderArguments = this.encoderArguments + Strings.Get(12651);
                                     }
-                                    // When flag is set, the channel, sample rate, bitrate, VBR and
-                                    // tag options are all left out. Only the volume option and the
-                                    // output file are added.
-                                    if (!flag)
+                                    // When skipEncoderOptions is set, the channel, sample rate,
+                                    // bitrate, VBR and tag options are all left out. Only the volume
+                                    // option and the output file are added.
+                                    if (!skipEncoderOptions)
                                     {
                                         if (AppEnvironment.FormatSettings.AudioChannels == "Stereo")
                                         {
@@ -210,32 +208,31 @@ namespace FreeFLACToMP3Converter4dots
                                             this.encoderArguments = this.encoderArguments + "--ID3" + (AppEnvironment.FormatSettings.ID3v2 ? "v2 " : "v1 ");
                                         }
                                     }
-                                    int num4 = int.Parse(AppEnvironment.FormatSettings.VolumeControl.Replace("%", ""));
-                                    decimal num3 = new decimal(100);
+                                    int volume = int.Parse(AppEnvironment.FormatSettings.VolumeControl.Replace("%", ""));
                                     // Scales the volume percentage to a base of 256, so 100% gives
                                     // 256, 50% gives 128 and 75% gives 192. The decimal division
                                     // truncates, so 33% gives 84. int.Parse throws if the setting
                                     // is not a whole number, and the finally block still runs.
-                                    num4 = (int) (((decimal) (num4 * 0x100)) / num3);
-                                    this.encoderArguments = this.encoderArguments + "-v " + num4.ToString();
+                                    volume = (int) (volume * 256 / 100m);
+                                    this.encoderArguments = this.encoderArguments + "-v " + volume.ToString();
                                     // Kept before OutputFile is read below.
                                     this.RefreshOutputPaths();
-                                    this.encoderArguments = this.encoderArguments + " \"" + this.filesTable.Rows[num2]["OutputFile"].ToString() + "\" ";
+                                    this.encoderArguments = this.encoderArguments + " \"" + this.filesTable.Rows[rowIndex]["OutputFile"].ToString() + "\" ";
                                     // Only the first converted file is recorded, because
                                     // FirstOutputFile is cleared at the start of each run.
                                     if (this.FirstOutputFile == string.Empty)
                                     {
-                                        this.FirstOutputFile = this.filesTable.Rows[num2]["OutputFile"].ToString();
+                                        this.FirstOutputFile = this.filesTable.Rows[rowIndex]["OutputFile"].ToString();
                                     }
-                                    if (!Directory.Exists(Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString())))
+                                    if (!Directory.Exists(Path.GetDirectoryName(this.filesTable.Rows[rowIndex]["OutputFile"].ToString())))
                                     {
                                         try
                                         {
-                                            DirectoryInfo info2 = Directory.CreateDirectory(Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString()));
+                                            Directory.CreateDirectory(Path.GetDirectoryName(this.filesTable.Rows[rowIndex]["OutputFile"].ToString()));
                                         }
                                         catch
                                         {
-                                            this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Error__Could_not_create_Output_Folder__) + @"\" + Path.GetDirectoryName(this.filesTable.Rows[num2]["OutputFile"].ToString());
+                                            this.errorLog = this.errorLog + Localizer.Translate(UiStrings.Error__Could_not_create_Output_Folder__) + @"\" + Path.GetDirectoryName(this.filesTable.Rows[rowIndex]["OutputFile"].ToString());
                                             // A file whose output folder cannot be created is
                                             // logged and skipped, and the queue goes on with the
                                             // next row.
@@ -245,7 +242,7 @@ namespace FreeFLACToMP3Converter4dots
                                     this.isRunning = true;
                                     this.stopToolButton.Visible = true;
                                     this.converterProcess.StartInfo.Arguments = this.encoderArguments;
-                                    this.currentFileIndex = num2;
+                                    this.currentFileIndex = rowIndex;
                                     this.refreshTimer.Enabled = true;
                                     this.elapsedLabel.Visible = true;
                                     this.statusMessageLabel.Visible = true;
@@ -288,16 +285,16 @@ namespace FreeFLACToMP3Converter4dots
                     {
                         this.isRunning = false;
                         this.stopToolButton.Visible = false;
-                        // This reduces to: the box is unchecked, or the when-finished choice is
-                        // index 7 or 8. In those cases the finish or error dialog is shown.
-                        if (!(this.whenFinishedCheckBox.Checked && (!this.whenFinishedCheckBox.Checked || ((this.whenFinishedComboBox.SelectedIndex != 8) && (this.whenFinishedComboBox.SelectedIndex != 7)))))
+                        // When the box is unchecked, or the when-finished choice is index 7 or 8,
+                        // the finish or error dialog is shown.
+                        if (!this.whenFinishedCheckBox.Checked || (this.whenFinishedComboBox.SelectedIndex == 7) || (this.whenFinishedComboBox.SelectedIndex == 8))
                         {
                             if (!this.isCancelled)
                             {
                                 if (this.errorLog != string.Empty)
                                 {
-                                    frmError c = new frmError(Localizer.Translate(UiStrings.Operation_completed_with_Errors__), this.errorLog);
-                                    DialogResult result1 = c.ShowDialog();
+                                    frmError errorForm = new frmError(Localizer.Translate(UiStrings.Operation_completed_with_Errors__), this.errorLog);
+                                    errorForm.ShowDialog();
                                 }
                                 else
                                 {
@@ -350,7 +347,7 @@ namespace FreeFLACToMP3Converter4dots
             }
             // Index 3 is used when no priority item is checked. Only the first checked item
             // counts.
-            int num = 3;
+            int priorityIndex = 3;
             // Every drop-down item must be a ToolStripMenuItem, because a separator would make the
             // cast throw.
             for (int i = 0; i < this.priorityMenu.DropDownItems.Count; i++)
@@ -358,11 +355,11 @@ namespace FreeFLACToMP3Converter4dots
                 ToolStripMenuItem item = (ToolStripMenuItem) this.priorityMenu.DropDownItems[i];
                 if (item.Checked)
                 {
-                    num = i;
+                    priorityIndex = i;
                     break;
                 }
             }
-            Settings.Default.ThreadPriorityLevelIndex = num;
+            Settings.Default.ThreadPriorityLevelIndex = priorityIndex;
             Settings.Default.Save();
             // Settings are saved before the grid columns. A failure there does not lose the window
             // settings.
