@@ -109,7 +109,7 @@ namespace FreeFLACToMP3Converter4dots
                             this.progressBar.Value = 0;
                             for (int rowIndex = 0; rowIndex < this.filesTable.Rows.Count; rowIndex++)
                             {
-                                this.ResetProbeProcess();
+                                this.ResetConverterProcess();
                                 // Every argument string starts with the --tt option set to the row
                                 // name, so the tag options later add a second --tt.
                                 this.encoderArguments = "--tt \"" + EscapeArgument(this.filesTable.Rows[rowIndex]["FileName"]) + "\" ";

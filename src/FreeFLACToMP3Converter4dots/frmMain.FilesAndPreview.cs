@@ -425,7 +425,7 @@ public partial class frmMain : CustomForm
                 while (index < files.Length)
                 {
                     // only supported extensions
-                    if (AppEnvironment.SupportedExtensions2.IndexOf("[" + Path.GetExtension(files[index]).ToLower()) >= 0)
+                    if (AppEnvironment.SupportedExtensions.IndexOf("[" + Path.GetExtension(files[index]).ToLower()) >= 0)
                     {
                         // analize file
                         AddFileRow(files[index]);

@@ -254,7 +254,7 @@ namespace FreeFLACToMP3Converter4dots
         /// Stops any running helper and replaces it with a fresh, unstarted one. Killing it first
         /// keeps two helpers from running at once.
         /// </summary>
-        void ResetProbeProcess()
+        void ResetConverterProcess()
         {
             // HasExited and Kill throw if the process was never started or has already gone.
             // Either way the old instance is discarded, so the exception is ignored.

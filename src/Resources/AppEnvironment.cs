@@ -28,14 +28,14 @@ namespace Resources
         public static string LatestVersion = Strings.GetString(19822);
         public static string UpdatePageUrl = Strings.GetString(1319);
         public static string DonateUrl = Strings.GetString(19879);
-        public static string SupportedExtensions2 = Strings.GetString(19926);
+        public static string SupportedExtensions = Strings.GetString(19926);
         public static string ProgramFolderName = Strings.GetString(19937);
         public static string HomePageUrl = Strings.GetString(20075);
 
-        // The open dialog's filter: the files whose extensions SupportedExtensions2 lists, each
+        // The open dialog's filter: the files whose extensions SupportedExtensions lists, each
         // as "[" and the extension, then all files.
         public static string OpenFilter = Localizer.Translate("Audio Files") + "|"
-            + string.Join(";", Regex.Matches(SupportedExtensions2, @"\[\.(\w+)").Cast<Match>().Select(m => "*." + m.Groups[1].Value))
+            + string.Join(";", Regex.Matches(SupportedExtensions, @"\[\.(\w+)").Cast<Match>().Select(m => "*." + m.Groups[1].Value))
             + "|" + Localizer.Translate("All Files") + "|*.*";
 
         public static FormatSetting FormatSettings = new FormatSetting();
@@ -221,12 +221,12 @@ namespace Resources
         public static bool IsSupportedFile(string mediaFile) {
             try {
                 // Lowercasing makes ".FLAC" and ".flac" the same before the extension is searched
-                // for in SupportedExtensions2.
+                // for in SupportedExtensions.
                 mediaFile = mediaFile.ToLower();
                 FileInfo f = new FileInfo(mediaFile);
                 // A name with no extension is rejected. Otherwise this is a plain substring search
-                // of SupportedExtensions2.
-                if (f.Extension != string.Empty && !(SupportedExtensions2.IndexOf(f.Extension) < 0))
+                // of SupportedExtensions.
+                if (f.Extension != string.Empty && !(SupportedExtensions.IndexOf(f.Extension) < 0))
                 {
                     return true;
                 }
