@@ -44,7 +44,7 @@ public partial class frmMain : CustomForm
             probe.StartInfo.RedirectStandardInput = true;
             probe.StartInfo.RedirectStandardOutput = true;
             probe.StartInfo.Arguments = "-i \"" + filePath + "\" -f ffmetadata pipe:1";
-            bool started = probe.Start();
+            probe.Start();
             // StandardOutput is drained fully before WaitForExit; waiting first could block if
             // ffmpeg fills the redirected pipe and stalls writing.
             string output = probe.StandardOutput.ReadToEnd();
@@ -290,7 +290,7 @@ public partial class frmMain : CustomForm
         {
             tracks = " tracks=1";
         }
-        bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
+        SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
         positionSlider.Value = newValue;
     }
 
@@ -308,7 +308,7 @@ public partial class frmMain : CustomForm
         {
             tracks = " tracks=1";
         }
-        bool ok = SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
+        SendCommand(tracks + Strings.Get(11620) + newValue.ToString() + Strings.Get(11631));
         positionSlider.Value = newValue;
     }
 
@@ -323,7 +323,7 @@ public partial class frmMain : CustomForm
             {
                 tracks = " tracks=1";
             }
-            bool ok = SendCommand(tracks + Strings.Get(11620) + positionSlider.Value.ToString() + Strings.Get(11631));
+            SendCommand(tracks + Strings.Get(11620) + positionSlider.Value.ToString() + Strings.Get(11631));
         }
         // Reaching the end of the bar by any route, whether by tick, seek or drag, ends playback
         // and resets the bar to zero.
@@ -350,7 +350,7 @@ public partial class frmMain : CustomForm
     private void StopPlayback(object sender, System.EventArgs e)
     {
         // set preview to null
-        bool ok = SendCommand("open \"\" close");
+        SendCommand("open \"\" close");
         positionSlider.Value = 0;
         playButton.Image = ImageResources.PlayIcon;
         // Stereo is the state the tick handler ignores, so the seek bar stops advancing after
@@ -366,7 +366,7 @@ public partial class frmMain : CustomForm
 
     private void OnMuteClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        bool ok = SendCommand(Strings.Get(11636));
+        SendCommand(Strings.Get(11636));
     }
 
     private void OnChooseOutputDirClick(object sender, System.EventArgs e)

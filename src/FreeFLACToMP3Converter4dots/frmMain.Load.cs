@@ -46,10 +46,10 @@ namespace FreeFLACToMP3Converter4dots
 
 
             cmbOutputDir.Items.Add(Localizer.ReadString("CustomOutput"));//output
-            int sameAsInputIndex = cmbOutputDir.Items.Add(Localizer.ReadString("SameAsInput")); //output
+            cmbOutputDir.Items.Add(Localizer.ReadString("SameAsInput")); //output
               
-            int myMusicIndex = cmbOutputDir.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString());//output
-            int myDocumentsIndex = cmbOutputDir.Items.Add("MyDocuments");//output
+            cmbOutputDir.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic));//output
+            cmbOutputDir.Items.Add("MyDocuments");//output
 
 
            
@@ -87,12 +87,12 @@ namespace FreeFLACToMP3Converter4dots
 
             }
             whenFinishedComboBox.Items.Add(Localizer.ReadString("Shutdown"));
-            int sleepIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Sleep"));
-            int hibernateIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Hibernate"));
-            int logoffIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("LogOff"));
-            int lockIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("LockTheMachine"));
-            int restartIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("Restart"));
-            int closeIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("CloseApplication"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("Sleep"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("Hibernate"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("LogOff"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("LockTheMachine"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("Restart"));
+            whenFinishedComboBox.Items.Add(Localizer.ReadString("CloseApplication"));
             int doNothingIndex = whenFinishedComboBox.Items.Add(Localizer.ReadString("DoNothing"));
             whenFinishedComboBox.Items.Add(Localizer.ReadString("OpenTheOutputFolder"));//When finished
 
@@ -103,7 +103,7 @@ namespace FreeFLACToMP3Converter4dots
             // PerformWhenFinished requires before it acts.
             if (Properties.Settings.Default.WhenFinished == -1)
             {
-                whenFinishedComboBox.SelectedIndex = 7;
+                whenFinishedComboBox.SelectedIndex = doNothingIndex;
 
             }
             else
@@ -137,8 +137,8 @@ namespace FreeFLACToMP3Converter4dots
             t.Checked = true;
 
  
-            openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString();
-            folderBrowserDialog.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString();
+            openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
+            folderBrowserDialog.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
 
             BuildLanguageMenu();
         }
@@ -189,7 +189,7 @@ namespace FreeFLACToMP3Converter4dots
                         ShutdownHelper.Shutdown(); break;
 
                     case 1://sleep
-                        ShutdownHelper.Sleep(); ;
+                        ShutdownHelper.Sleep();
                         break;
                     case 2://hibernate
                         ShutdownHelper.Hibernate();
@@ -221,7 +221,7 @@ namespace FreeFLACToMP3Converter4dots
 
                         startInfo.Arguments = parameters;
 
-                        Process p = System.Diagnostics.Process.Start(startInfo);
+                        System.Diagnostics.Process.Start(startInfo);
 
                         break;
                 }
@@ -243,7 +243,7 @@ namespace FreeFLACToMP3Converter4dots
             if (File.Exists(settingsFolderPath + @"\DG_Layout\frmMain.xml"))
             {
 
-                System.Data.XmlReadMode xmlReadEnum = t.ReadXml(settingsFolderPath + @"\DG_Layout\frmMain.xml");
+                t.ReadXml(settingsFolderPath + @"\DG_Layout\frmMain.xml");
 
                 for (int i = 0; i < t.Rows.Count; i++)
                 {

@@ -178,10 +178,10 @@ namespace FreeFLACToMP3Converter4dots
                 // A choice that starts with the translated subfolder prefix puts output in that
                 // subfolder next to each source file. The prefix length is cut off to get the
                 // subfolder name.
-                if (cmbOutputDir.Text.ToString().StartsWith(Localizer.Translate(Strings.Get(11934)) + Strings.Get(3819)))
+                if (cmbOutputDir.Text.StartsWith(Localizer.Translate(Strings.Get(11934)) + Strings.Get(3819)))
                 {
                     int defSubIndex = (Localizer.Translate(Strings.Get(11934)) + Strings.Get(3819)).Length;
-                    string subdir = cmbOutputDir.Text.ToString().Substring(defSubIndex);
+                    string subdir = cmbOutputDir.Text.Substring(defSubIndex);
                     res = Path.Combine((Path.GetDirectoryName(filename)) + "\\" + subdir, etx);
                 }
                 else
@@ -217,7 +217,6 @@ namespace FreeFLACToMP3Converter4dots
             {
                 if (e.ColumnIndex == 0) // the first column
                 {
-                    chk = new DataGridViewCheckBoxCell();
                     chk = (DataGridViewCheckBoxCell)dgFiles.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // A cell with no value counts as unchecked, so the first click checks it.
                     if (chk.Value == null)
@@ -246,7 +245,7 @@ namespace FreeFLACToMP3Converter4dots
             {
                 DataRowView currentRow = (DataRowView)dgFiles.CurrentRow.DataBoundItem;
                 frmClip f = new frmClip(currentRow.Row);
-                DialogResult result = f.ShowDialog();
+                f.ShowDialog();
             }
         }
 
@@ -306,13 +305,13 @@ namespace FreeFLACToMP3Converter4dots
                 if (playbackState == ChannelMode.Unset)
                 {
                     playButton.Image = ImageResources.PlayIcon;
-                    bool res = SendCommand(Strings.Get(6192));
+                    SendCommand(Strings.Get(6192));
                     playbackState = ChannelMode.Mono;
                 }
                 else if (playbackState == ChannelMode.Mono)
                 {
                     playButton.Image = ImageResources.pause;
-                    bool res = SendCommand(Strings.Get(6192));
+                    SendCommand(Strings.Get(6192));
                     playbackState = ChannelMode.Unset;
                 }
                 else if (playbackState == ChannelMode.Stereo)
@@ -338,7 +337,7 @@ namespace FreeFLACToMP3Converter4dots
 
         private void OnVolumeChanged(object sender, EventArgs e)
         {
-            bool res = SendCommand(Strings.Get(6148) + volumeSlider.Value);
+            SendCommand(Strings.Get(6148) + volumeSlider.Value);
         }
 
         void HandleDragEnter(object sender, System.Windows.Forms.DragEventArgs e)
@@ -420,7 +419,7 @@ namespace FreeFLACToMP3Converter4dots
             profileComboBox.Items.Clear();
             for (int i = 0; i < profileNames.Count; i++)
             {
-                int pos = profileComboBox.Items.Add(profileNames[i]);
+                profileComboBox.Items.Add(profileNames[i]);
             }
         }
 

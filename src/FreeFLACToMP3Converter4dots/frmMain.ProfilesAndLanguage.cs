@@ -19,8 +19,7 @@ namespace FreeFLACToMP3Converter4dots
             if (profileComboBox.Text.Trim() == string.Empty) { AppEnvironment.ShowMessage(Strings.Get(14112)); return; } // no profile selected
             string profileName = profileComboBox.Text;
             FormatSetting setting = (FormatSetting)propertyGrid.SelectedObject;
-            DataRow row = null;
-            row = Instance.dtprofile.NewRow();
+            DataRow row = Instance.dtprofile.NewRow();
             // Parsing here only checks the value; the row stores the original text, so a rejected
             // value stops the save before the table or file is touched.
             try { int bitRate = int.Parse(setting.BitRate.ToLower().Replace(Strings.Get(14159), Strings.Get(14162))); }// bit rate
@@ -132,7 +131,7 @@ namespace FreeFLACToMP3Converter4dots
                 {
                     languageItem.Checked = true;
                 }
-                int itemIndex = languageMenu.DropDownItems.Add(languageItem);
+                languageMenu.DropDownItems.Add(languageItem);
             }
         }
         void LanguageMenuItem_Click(object o, EventArgs e)

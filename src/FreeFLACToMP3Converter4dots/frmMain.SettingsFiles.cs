@@ -35,7 +35,7 @@ namespace FreeFLACToMP3Converter4dots
             //create the Settings folder if it does not exist.
             if (!Directory.Exists(AppEnvironment.AppDataFolder))
             {
-                DirectoryInfo Create_Settings_Dir = Directory.CreateDirectory(AppEnvironment.AppDataFolder);
+                Directory.CreateDirectory(AppEnvironment.AppDataFolder);
             }
 
             //create the Settings\DG_Layout folder if it does not exist.

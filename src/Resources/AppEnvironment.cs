@@ -201,7 +201,7 @@ namespace Resources
                 Console.WriteLine("ERROR>" + msg);
                 return;
             }
-            DialogResult dr = MessageBox.Show(msg, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(msg, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public static void ShowError(string msg, Exception ee)
