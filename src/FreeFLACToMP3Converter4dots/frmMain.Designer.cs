@@ -521,7 +521,7 @@ namespace FreeFLACToMP3Converter4dots
             propertyGrid.PropertySort = PropertySort.Categorized;
             propertyGrid.ToolbarVisible = false;
             propertyGrid.PropertyValueChanged += new PropertyValueChangedEventHandler(propertyGrid_PropertyValueChanged);
-            propertyGrid.Validating += new CancelEventHandler(frmMain_Closing);
+            propertyGrid.Validating += new CancelEventHandler(OnPropertyGridValidating);
             // 
             // editProfileButton
             // 
@@ -537,7 +537,7 @@ namespace FreeFLACToMP3Converter4dots
             profileComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             profileComboBox.FormattingEnabled = true;
             profileComboBox.Name = Strings.Get(15389);
-            profileComboBox.SelectedIndexChanged += new EventHandler(OnFormatSelectedIndexChanged);
+            profileComboBox.SelectedIndexChanged += new EventHandler(OnProfileSelectedIndexChanged);
             // 
             // outputDirLabel
             // 
@@ -554,8 +554,8 @@ namespace FreeFLACToMP3Converter4dots
             outputFormatComboBox.DropDownBorderColor = Color.Black;
             outputFormatComboBox.FormattingEnabled = true;
             outputFormatComboBox.Name = Strings.Get(15423);
-            outputFormatComboBox.SelectedIndexChanged += new EventHandler(OnRefreshOutputPathsClick);
-            outputFormatComboBox.KeyDown += new KeyEventHandler(OnGridKeyDown);
+            outputFormatComboBox.SelectedIndexChanged += new EventHandler(OnOutputFormatChanged);
+            outputFormatComboBox.KeyDown += new KeyEventHandler(SuppressKeyPress);
             // 
             // dropHintLabel
             // 
@@ -666,7 +666,7 @@ namespace FreeFLACToMP3Converter4dots
             dgFiles.RowHeadersVisible = false;
             dgFiles.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgFiles.CellContentClick += new DataGridViewCellEventHandler(ToggleCheckBoxCell);
-            dgFiles.CellContentDoubleClick += new DataGridViewCellEventHandler(OnCellContentClick);
+            dgFiles.CellContentDoubleClick += new DataGridViewCellEventHandler(OnCellContentDoubleClick);
             dgFiles.CurrentCellChanged += new EventHandler(OnSelectionChanged);
             dgFiles.DragDrop += new DragEventHandler(HandleFileDrop);
             dgFiles.DragEnter += new DragEventHandler(HandleDragEnter);
@@ -1109,7 +1109,7 @@ namespace FreeFLACToMP3Converter4dots
             this.FormClosing += new FormClosingEventHandler(frmMain_FormClosing);
             this.FormClosed += new FormClosedEventHandler(OnFormClosed);
             this.Load += new EventHandler(OnFormLoad);
-            this.KeyDown += new KeyEventHandler(OnEscapeKeyUp);
+            this.KeyDown += new KeyEventHandler(OnEscapeKeyDown);
             ((ISupportInitialize)cpuCounter).EndInit();
             listContextMenu.ResumeLayout(false);
             statusStrip.ResumeLayout(false);

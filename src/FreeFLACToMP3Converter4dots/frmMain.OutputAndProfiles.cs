@@ -200,7 +200,7 @@ namespace FreeFLACToMP3Converter4dots
                 filesTable.Rows[i]["OutputFile"] = BuildOutputPath(filesTable.Rows[i]["File"].ToString());
             }
         }
-        private void OnRefreshOutputPathsClick(object sender, EventArgs e)
+        private void OnOutputFormatChanged(object sender, EventArgs e)
         {
             RefreshOutputPaths();
         }
@@ -230,7 +230,7 @@ namespace FreeFLACToMP3Converter4dots
             }
         }
 
-        private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void OnCellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             ToggleCheckBoxCell(sender, e);
         }

@@ -169,7 +169,7 @@ namespace FreeFLACToMP3Converter4dots
             if (wasMaximized) this.WindowState = FormWindowState.Maximized;
             this.ResumeLayout(true);
         }
-        void frmMain_Closing(object o, System.ComponentModel.CancelEventArgs e)
+        void OnPropertyGridValidating(object o, System.ComponentModel.CancelEventArgs e)
         {
         }
         private void propertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)

@@ -287,13 +287,13 @@ namespace FreeFLACToMP3Converter4dots
             AppEnvironment.CheckForUpdates();
         }
 
-        void OnGridKeyDown(object sender, KeyEventArgs e)
+        void SuppressKeyPress(object sender, KeyEventArgs e)
         {
-            // Swallows every key press in the grid, so typing cannot edit or move through cells.
+            // Swallows every key press in the format list, so its text cannot be typed over.
             e.SuppressKeyPress = true;
         }
 
-        void OnEscapeKeyUp(object sender, KeyEventArgs e)
+        void OnEscapeKeyDown(object sender, KeyEventArgs e)
         {
             // Escape cancels only when the stop button is visible and enabled, which matches
             // what a click would do.
@@ -301,7 +301,7 @@ namespace FreeFLACToMP3Converter4dots
                 OnCancelClick(null, null);
         }
 
-        void OnFormatSelectedIndexChanged(object sender, System.EventArgs e)
+        void OnProfileSelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The combo box order must match formatSettings index for index.
             propertyGrid.SelectedObject = formatSettings[profileComboBox.SelectedIndex];

@@ -290,7 +290,7 @@ namespace FreeFLACToMP3Converter4dots
         /// <summary>
         /// Writes the flag into cell 0 of every grid row, including rows the user has not selected.
         /// </summary>
-        void SetAllChecked(bool on32bit)
+        void SetAllChecked(bool isChecked)
         {
 
             System.Collections.IEnumerator myEnumerator = ((System.Collections.IEnumerable)dgFiles.Rows).GetEnumerator();
@@ -299,7 +299,7 @@ namespace FreeFLACToMP3Converter4dots
             {
                 DataGridViewRow _r = (DataGridViewRow)myEnumerator.Current;
 
-                _r.Cells[0].Value = on32bit;
+                _r.Cells[0].Value = isChecked;
 
             }
         }
