@@ -182,7 +182,7 @@ namespace FreeFLACToMP3Converter4dots
 
 
         /// <summary>
-        /// Builds the main encoder process once; the same Process object is reused for every
+        /// Builds the preview's ffmpeg process once; the same Process object is reused for every
         /// restart, with only its Arguments changed. Standard input is redirected so that
         /// SendCommand can drive it with text commands.
         /// </summary>
