@@ -44,8 +44,8 @@ namespace Tests
             using (frmMain form = Ui.Start())
             {
                 MediaSlider.MediaSlider slider = Ui.Field<MediaSlider.MediaSlider>(form, "positionSlider");
-                GlowButton.GlowButton forward = Ui.Field<GlowButton.GlowButton>(form, "rewindButton");
-                GlowButton.GlowButton back = Ui.Field<GlowButton.GlowButton>(form, "forwardButton");
+                GlowButton.GlowButton forward = Ui.Field<GlowButton.GlowButton>(form, "forwardButton");
+                GlowButton.GlowButton back = Ui.Field<GlowButton.GlowButton>(form, "rewindButton");
                 slider.Maximum = 100;
                 forward.Enabled = back.Enabled = true;
                 // The player stands in as a shell that keeps the commands it is sent.

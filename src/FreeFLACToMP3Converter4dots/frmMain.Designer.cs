@@ -47,8 +47,8 @@ namespace FreeFLACToMP3Converter4dots
             muteButton = new GlowButton.GlowButton();
             stopButton = new GlowButton.GlowButton();
             playButton = new GlowButton.GlowButton();
-            rewindButton = new GlowButton.GlowButton();
             forwardButton = new GlowButton.GlowButton();
+            rewindButton = new GlowButton.GlowButton();
             positionSlider = new MediaSlider.MediaSlider();
             timeLabel = new Label();
             profileGroupBox = new AudioConverter();
@@ -280,8 +280,8 @@ namespace FreeFLACToMP3Converter4dots
             mediaPanel.Controls.Add(muteButton);
             mediaPanel.Controls.Add(stopButton);
             mediaPanel.Controls.Add(playButton);
-            mediaPanel.Controls.Add(rewindButton);
             mediaPanel.Controls.Add(forwardButton);
+            mediaPanel.Controls.Add(rewindButton);
             mediaPanel.Controls.Add(positionSlider);
             mediaPanel.Controls.Add(timeLabel);
             mediaPanel.Name = Strings.Get(15309);
@@ -398,32 +398,9 @@ namespace FreeFLACToMP3Converter4dots
             playButton.Tag = Strings.Get(4135);
             playButton.MouseClick += new MouseEventHandler(PlayPauseClicked);
             // 
-            // rewindButton
-            // 
-            resources.ApplyResources(rewindButton, Strings.Get(4217));
-            rewindButton.BackColor = Color.FromArgb(31, 31, 31);
-            rewindButton.Checked = false;
-            rewindButton.CheckedBorderColor = Color.WhiteSmoke;
-            rewindButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
-            rewindButton.ContextMenuStrip = null;
-            rewindButton.FocusedMask = false;
-            rewindButton.FocusOnHover = false;
-            rewindButton.Image = ImageResources.FastForwardBitmap;
-            rewindButton.ImageCheckedColor = Color.SteelBlue;
-            rewindButton.ImageDisabledColor = Color.Transparent;
-            rewindButton.ImageFocusedColor = Color.SkyBlue;
-            rewindButton.ImageGlowColor = Color.SteelBlue;
-            rewindButton.ImageGlowFactor = 2;
-            rewindButton.ImageHoverColor = Color.LightSkyBlue;
-            rewindButton.ImageMirror = true;
-            rewindButton.ImagePressedColor = Color.SteelBlue;
-            rewindButton.Name = Strings.Get(4217);
-            rewindButton.Tag = Strings.Get(4246);
-            rewindButton.Click += new EventHandler(OnSeekForwardClick);
-            // 
             // forwardButton
             // 
-            resources.ApplyResources(forwardButton, Strings.Get(4271));
+            resources.ApplyResources(forwardButton, Strings.Get(4217));
             forwardButton.BackColor = Color.FromArgb(31, 31, 31);
             forwardButton.Checked = false;
             forwardButton.CheckedBorderColor = Color.WhiteSmoke;
@@ -431,7 +408,7 @@ namespace FreeFLACToMP3Converter4dots
             forwardButton.ContextMenuStrip = null;
             forwardButton.FocusedMask = false;
             forwardButton.FocusOnHover = false;
-            forwardButton.Image = ImageResources.RewindBitmap;
+            forwardButton.Image = ImageResources.FastForwardBitmap;
             forwardButton.ImageCheckedColor = Color.SteelBlue;
             forwardButton.ImageDisabledColor = Color.Transparent;
             forwardButton.ImageFocusedColor = Color.SkyBlue;
@@ -440,9 +417,32 @@ namespace FreeFLACToMP3Converter4dots
             forwardButton.ImageHoverColor = Color.LightSkyBlue;
             forwardButton.ImageMirror = true;
             forwardButton.ImagePressedColor = Color.SteelBlue;
-            forwardButton.Name = Strings.Get(4271);
-            forwardButton.Tag = Strings.Get(4290);
-            forwardButton.Click += new EventHandler(OnSeekBackClick);
+            forwardButton.Name = Strings.Get(4217);
+            forwardButton.Tag = Strings.Get(4246);
+            forwardButton.Click += new EventHandler(OnSeekForwardClick);
+            // 
+            // rewindButton
+            // 
+            resources.ApplyResources(rewindButton, Strings.Get(4271));
+            rewindButton.BackColor = Color.FromArgb(31, 31, 31);
+            rewindButton.Checked = false;
+            rewindButton.CheckedBorderColor = Color.WhiteSmoke;
+            rewindButton.CheckStyle = GlowButton.GlowButton.CheckedStyle.None;
+            rewindButton.ContextMenuStrip = null;
+            rewindButton.FocusedMask = false;
+            rewindButton.FocusOnHover = false;
+            rewindButton.Image = ImageResources.RewindBitmap;
+            rewindButton.ImageCheckedColor = Color.SteelBlue;
+            rewindButton.ImageDisabledColor = Color.Transparent;
+            rewindButton.ImageFocusedColor = Color.SkyBlue;
+            rewindButton.ImageGlowColor = Color.SteelBlue;
+            rewindButton.ImageGlowFactor = 2;
+            rewindButton.ImageHoverColor = Color.LightSkyBlue;
+            rewindButton.ImageMirror = true;
+            rewindButton.ImagePressedColor = Color.SteelBlue;
+            rewindButton.Name = Strings.Get(4271);
+            rewindButton.Tag = Strings.Get(4290);
+            rewindButton.Click += new EventHandler(OnSeekBackClick);
             // 
             // positionSlider
             // 

@@ -356,8 +356,8 @@ public partial class frmMain : CustomForm
         // Stereo is the state the tick handler ignores, so the seek bar stops advancing after
         // this.
         playbackState = ChannelMode.Stereo;
-        rewindButton.Enabled = false;
         forwardButton.Enabled = false;
+        rewindButton.Enabled = false;
     }
 
     private void OnNoOpClick(object sender, System.EventArgs e)

@@ -327,8 +327,8 @@ namespace FreeFLACToMP3Converter4dots
                     positionSlider.Maximum = (int)dgFiles.CurrentRow.Cells["duration_sec"].Value;
                     playbackState = ChannelMode.Unset;
                     stopButton.Enabled = true;
-                    rewindButton.Enabled = true;
                     forwardButton.Enabled = true;
+                    rewindButton.Enabled = true;
                     playButton.Image = ImageResources.pause;
                 }
             }

@@ -181,8 +181,8 @@ namespace FreeFLACToMP3Converter4dots
             positionSlider.Maximum = (int)dgFiles.CurrentRow.Cells[Strings.Get(13629)].Value;
             playbackState = ChannelMode.Unset;
             stopButton.Enabled = true;
-            rewindButton.Enabled = true;
             forwardButton.Enabled = true;
+            rewindButton.Enabled = true;
             playButton.Image = ImageResources.pause;
         }
 

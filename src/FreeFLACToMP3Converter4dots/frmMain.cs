@@ -39,8 +39,8 @@ namespace FreeFLACToMP3Converter4dots
         private GlowButton.GlowButton muteButton;
         private GlowButton.GlowButton stopButton;
         private GlowButton.GlowButton playButton;
-        private GlowButton.GlowButton rewindButton;
         private GlowButton.GlowButton forwardButton;
+        private GlowButton.GlowButton rewindButton;
         private MediaSlider.MediaSlider positionSlider;
         private Label timeLabel;
         private Panel mediaPanel;
