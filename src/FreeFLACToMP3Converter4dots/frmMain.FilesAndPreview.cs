@@ -198,9 +198,9 @@ public partial class frmMain : CustomForm
             {
                 // Resetting the seek bar only when the path differs keeps the position when the
                 // selection is re-raised for the same file.
-                if (dgFiles.CurrentRow.Cells["FilePath"].Value.ToString() != currentTempFile)
+                if (dgFiles.CurrentRow.Cells["FilePath"].Value.ToString() != selectedFilePath)
                 {
-                    currentTempFile = dgFiles.CurrentRow.Cells["FilePath"].Value.ToString();
+                    selectedFilePath = dgFiles.CurrentRow.Cells["FilePath"].Value.ToString();
                     positionSlider.Value = 0;
                 }
             }

@@ -167,7 +167,7 @@ namespace FreeFLACToMP3Converter4dots
 
         List<string> pendingFiles = new List<string>();
 
-        string currentTempFile = "";
+        string selectedFilePath = "";
 
         bool isSeeking = false;
 
