@@ -381,7 +381,7 @@ namespace FreeFLACToMP3Converter4dots
         }
 
         /// <summary>
-        /// Restarts the encoder on currentFilePath and then sends the volume slider's value. It does
+        /// Restarts the preview on currentFilePath and then sends the volume slider's value. It does
         /// nothing while no file is set.
         /// </summary>
         void StartEncodingCurrentFile()
@@ -418,7 +418,7 @@ namespace FreeFLACToMP3Converter4dots
         }
 
         /// <summary>
-        /// Returns true only if the text was written to a running encoder. It returns false when
+        /// Returns true only if the text was written to a running preview. It returns false when
         /// the process is null or has exited, or when the write throws, for example on a closed
         /// pipe.
         /// </summary>
@@ -460,7 +460,7 @@ namespace FreeFLACToMP3Converter4dots
         }
 
         /// <summary>
-        /// A rejected command means the encoder is no longer running, so it is started again on the
+        /// A rejected command means the preview is no longer running, so it is started again on the
         /// current file. That start also resends the volume.
         /// </summary>
         void RestartOnFailure(object sender, EventArgs e)
